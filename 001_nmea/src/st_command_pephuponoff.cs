@@ -1,0 +1,28 @@
+using System;
+
+namespace nmea
+{
+    /// <summary>
+    /// Command (message) PEPHUPONOFF description class.
+    /// </summary>
+    public class st_command_pephuponoff : st_command
+    {
+        /// <summary>
+        /// Enable/Disable flag. __true__ if the PEPHUP is enabled, __false__ otherwise.
+        /// </summary>
+        public readonly bool enable;
+
+        /// <summary>
+        /// Creates new instance of __st_command_pephuponoff__ class.
+        /// </summary>
+        /// <param name="_enable">Enable/Disable flag.</param>
+        public st_command_pephuponoff(bool _enable)
+            : base("PEPHUPONOFF")
+        {
+            enable = _enable;
+
+            // The flag is sent as "1" or "0".
+            full_message = "$PSTM" + command_name + "," + (enable ? "1" : "0") + Environment.NewLine;
+        }
+    }
+}
