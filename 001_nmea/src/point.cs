@@ -35,8 +35,8 @@ namespace nmea
         /// </summary>
         public point(double latitude_val, double longitude_val)
         {
-            this.latitude = new latitude(latitude_val, latitude.Utilities.FormatType.Format_1);
-            this.longitude = new longitude(longitude_val, longitude.Utilities.FormatType.Format_1);
+            this.latitude = new latitude(latitude_val);
+            this.longitude = new longitude(longitude_val);
         }
 
         public bool IsEqual(point p)
