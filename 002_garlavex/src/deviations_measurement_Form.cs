@@ -164,11 +164,11 @@ namespace garlavex {
 				// запуск вычислений 
 				WriteLog("starting...");
 				garlavex.deviations_worker_input_data input_data = new garlavex.deviations_worker_input_data(
-							reference_type_file_radioButton.Checked ? deviations_worker_input_data.ReferenceType.File : deviations_worker_input_data.ReferenceType.Point,
+							reference_type_file_radioButton.Checked ? deviations_worker_input_data.ReferenceType.file : deviations_worker_input_data.ReferenceType.point,
 							Properties.Settings.Default.deviations_reference_file_name,
 							Properties.Settings.Default.deviations_comparing_file_name,
-							reference_point_type_gga_radioButton.Checked ? garlavex.deviations_worker_input_data.PointType.GGA : garlavex.deviations_worker_input_data.PointType.RMC,
-							comparing_point_type_gga_radioButton.Checked ? garlavex.deviations_worker_input_data.PointType.GGA : garlavex.deviations_worker_input_data.PointType.RMC,
+							reference_point_type_gga_radioButton.Checked ? garlavex.deviations_worker_input_data.PointType.gga : garlavex.deviations_worker_input_data.PointType.rmc,
+							comparing_point_type_gga_radioButton.Checked ? garlavex.deviations_worker_input_data.PointType.gga : garlavex.deviations_worker_input_data.PointType.rmc,
 							reference_type_point_radioButton.Checked ? new nmea.point(new nmea.latitude((double)Properties.Settings.Default.deviations_reference_latitude, 3), new nmea.longitude((double)Properties.Settings.Default.deviations_reference_longitude, 3)) : null);
 				deviations_backgroundWorker.RunWorkerAsync(input_data);
 			}

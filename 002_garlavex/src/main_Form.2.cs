@@ -38,7 +38,7 @@ namespace garlavex
                     // all-zero mask is never sent.
                     SetParameter(ObroriaAssistInterCommandDelay_ms,
                         BitConverter.GetBytes(val),
-                        st_command_parameter_value.WriteMode.Reset);
+                        st_command_parameter_value.WriteMode.bit_to_bit_not_and);
                 }
                 // какие источники данных нужно включить
                 if ((sbas_checkBox.Checked)
@@ -56,7 +56,7 @@ namespace garlavex
                     // unchecked, only the Reset write is issued before saving.
                     SetParameter(ObroriaAssistInterCommandDelay_ms,
                         BitConverter.GetBytes(val),
-                        st_command_parameter_value.WriteMode.SetNew);
+                        st_command_parameter_value.WriteMode.bit_to_bit_or);
                 }
                 // применить настройку последовательности источников данных для DP
                 wrk.SendCommand(new st_command_savepar());

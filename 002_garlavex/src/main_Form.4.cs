@@ -655,7 +655,7 @@ namespace garlavex
                     sum |= sattelites_set_gps_checkBox.Checked ? 0u : 0x410000u;
 
                     SetParameter(ObroriaAssistInterCommandDelay_ms, BitConverter.GetBytes(sum),
-                        st_command_parameter_value.WriteMode.reset, true);
+                        st_command_parameter_value.WriteMode.bit_to_bit_not_and, true);
                 }
 
                 // Если что-то выбрали, то устанавливаем биты:
@@ -666,13 +666,13 @@ namespace garlavex
                     sum |= sattelites_set_gps_checkBox.Checked ? 0x410000u : 0u;
 
                     SetParameter(ObroriaAssistInterCommandDelay_ms, BitConverter.GetBytes(sum),
-                        st_command_parameter_value.WriteMode.set, true);
+                        st_command_parameter_value.WriteMode.bit_to_bit_or, true);
                 }
 
                 // Galileo has its own parameter, 227, so it is set or reset on its own, without
                 // the two-step sequence above.
                 SetParameter(227, BitConverter.GetBytes(EnableGalileo),
-                    sattelites_set_galileo_checkBox.Checked ? st_command_parameter_value.WriteMode.set : st_command_parameter_value.WriteMode.reset, true);
+                    sattelites_set_galileo_checkBox.Checked ? st_command_parameter_value.WriteMode.bit_to_bit_or : st_command_parameter_value.WriteMode.bit_to_bit_not_and, true);
 
                 // Сохраняем
                 wrk.SendCommand(new st_command_savepar(), false, true);
@@ -888,7 +888,7 @@ namespace garlavex
             {
                 SetParameter(201,
                     BitConverter.GetBytes(1u << 14),
-                    is_show_sbas_satellite_checkBox.Checked ? st_command_parameter_value.WriteMode.set : st_command_parameter_value.WriteMode.reset, true);
+                    is_show_sbas_satellite_checkBox.Checked ? st_command_parameter_value.WriteMode.bit_to_bit_or : st_command_parameter_value.WriteMode.bit_to_bit_not_and, true);
 
                 // Сохраняем
                 wrk.SendCommand(new st_command_savepar(), false, true);
@@ -935,7 +935,7 @@ namespace garlavex
 
                 // VERSTR
                 var param = new st_command_parameter_value(500, "",
-                    st_command_parameter_value.WriteMode.read_from_flash);
+                    st_command_parameter_value.WriteMode.overwrite);
                 wrk.SendCommand(new st_command_getpar(param), true, false);
             }
         }

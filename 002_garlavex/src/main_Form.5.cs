@@ -9,7 +9,6 @@ using System.IO;
 using System.Data.Linq.SqlClient;
 using System.Threading;
 using garlavex;
-using data_sources;
 
 namespace garlavex
 {
@@ -811,7 +810,7 @@ namespace garlavex
 		{
 			if (wrk != null)
 			{
-				nmea.st_command cmd = new nmea.st_command_getpar(new nmea.st_command_parameter_value(param_num));
+				nmea.st_command cmd = new nmea.st_command_getpar(new nmea.st_command_parameter(param_num));
 				wrk.SendCommand(cmd, true, false);
 			}
 		}

@@ -339,11 +339,11 @@ namespace garlavex
                 custom_version_string_get_button.Text = loc.ask_button;
 
 
-                // The chart series are addressed by the GnssSystem enum values, so the series
+                // The chart series are addressed by the SatelliteType enum values, so the series
                 // order in the chart must match the enum.
-                this.main_chart.Series[(int)consts.GnssSystem.GLONASS].LegendText = loc.glonass;
-                this.main_chart.Series[(int)consts.GnssSystem.GPS].LegendText = loc.gps;
-                this.main_chart.Series[(int)consts.GnssSystem.Galileo].LegendText = loc.galileo;
+                this.main_chart.Series[(int)SatelliteType.glonass].LegendText = loc.glonass;
+                this.main_chart.Series[(int)SatelliteType.gps].LegendText = loc.gps;
+                this.main_chart.Series[(int)SatelliteType.galileo].LegendText = loc.galileo;
 
                 // установление значений основного экрана
                 pdop_name_label.Text = loc.main_form_pdop;
@@ -406,7 +406,7 @@ namespace garlavex
 
                     SetParameter(ObroriaAssistInterCommandDelay_ms,
                                         BitConverter.GetBytes(used_flags),
-                                        nmea.st_command_parameter_value.WriteMode.andWithInvert, true);
+                                        nmea.st_command_parameter_value.WriteMode.bit_to_bit_not_and, true);
                 }
                 // Second pass sets the requested bits with OR. In the same example it sends
                 // 0x01000000 and sets only the enable bit. If both boxes are checked, only this
@@ -422,7 +422,7 @@ namespace garlavex
                     // order, which is little-endian on the x86 Windows hosts this tool runs on.
                     SetParameter(ObroriaAssistInterCommandDelay_ms,
                                         BitConverter.GetBytes(used_flags),
-                                        nmea.st_command_parameter_value.WriteMode.orOperation, true);
+                                        nmea.st_command_parameter_value.WriteMode.bit_to_bit_or, true);
                 }
                 // for data bases save
                 nmea.st_command_savepar cmd_sp = new nmea.st_command_savepar();
@@ -484,10 +484,10 @@ namespace garlavex
                 switch (set_value_write_type_comboBox.SelectedIndex)
                 {
                     case 1:
-                        wm = nmea.st_command_parameter_value.WriteMode.orOperation;
+                        wm = nmea.st_command_parameter_value.WriteMode.bit_to_bit_or;
                         break;
                     case 2:
-                        wm = nmea.st_command_parameter_value.WriteMode.andWithInvert;
+                        wm = nmea.st_command_parameter_value.WriteMode.bit_to_bit_not_and;
                         break;
                     default:
                         break;
@@ -513,15 +513,15 @@ namespace garlavex
         /// </summary>
         private st_command_parameter.ConfigurationBlock GetDataLocation()
         {
-            nmea.st_command_parameter.ConfigurationBlock conf_block = nmea.st_command_parameter.ConfigurationBlock.volatileRAM;
+            nmea.st_command_parameter.ConfigurationBlock conf_block = nmea.st_command_parameter.ConfigurationBlock.current_configuration;
 
             switch (set_parameter_destination_comboBox.SelectedIndex)
             {
                 case 1:
-                    conf_block = nmea.st_command_parameter.ConfigurationBlock.NVRAM;
+                    conf_block = nmea.st_command_parameter.ConfigurationBlock.nvm_stored_configuration;
                     break;
                 case 2:
-                    conf_block = nmea.st_command_parameter.ConfigurationBlock.ROM;
+                    conf_block = nmea.st_command_parameter.ConfigurationBlock.default_configuration;
                     break;
                 default:
                     break;

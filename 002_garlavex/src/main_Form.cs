@@ -744,7 +744,7 @@ namespace garlavex
                 // Parameter 201 gets only the PSTMAGPS bit (0x10000000, bit 28) set, and the other
                 // message bits are left as they are. BitConverter gives bytes in machine order,
                 // which is little-endian on x86 Windows.
-                SetParameter(201, BitConverter.GetBytes(MessageMaskPSTMAGPS), nmea.st_command_parameter_value.WriteMode.SetBits, true);
+                SetParameter(201, BitConverter.GetBytes(MessageMaskPSTMAGPS), nmea.st_command_parameter_value.WriteMode.bit_to_bit_or, true);
                 // The parameter change is followed by a save command. The parameter write and the
                 // save are sent as two separate commands, in this order.
                 wrk.SendCommand(new nmea.st_command_savepar(), false, true, 0);
@@ -757,7 +757,7 @@ namespace garlavex
             {
                 // This is the same parameter and bit as the show button, but cleared. The other
                 // message bits are left as they are.
-                SetParameter(201, BitConverter.GetBytes(MessageMaskPSTMAGPS), nmea.st_command_parameter_value.WriteMode.ClearBits, true);
+                SetParameter(201, BitConverter.GetBytes(MessageMaskPSTMAGPS), nmea.st_command_parameter_value.WriteMode.bit_to_bit_not_and, true);
                 wrk.SendCommand(new nmea.st_command_savepar(), false, true, 0);
             }
         }

@@ -933,7 +933,7 @@ namespace garlavex
             {
                 // OR mode sets only bit 26 in the low word of list 0 and leaves the other enabled
                 // messages untouched.
-                SetParameter(201, BitConverter.GetBytes(1u << 26), nmea.st_command_parameter_value.WriteMode.OR_MASK);
+                SetParameter(201, BitConverter.GetBytes(1u << 26), nmea.st_command_parameter_value.WriteMode.bit_to_bit_or);
                 wrk.SendCommand(new nmea.st_command_savepar(), false, true);
             }
         }
@@ -957,7 +957,7 @@ namespace garlavex
             {
                 // X8 writes the sample count as eight hex digits: 1000 becomes "000003E8". WO mode
                 // replaces the whole value.
-                nmea.st_command cmd = new nmea.st_command_setpar(new nmea.st_command_parameter_value(215, ((uint)auto_survey_samples_numericUpDown.Value).ToString(@"X8"), nmea.st_command_parameter_value.WriteMode.WO_MASK));
+                nmea.st_command cmd = new nmea.st_command_setpar(new nmea.st_command_parameter_value(215, ((uint)auto_survey_samples_numericUpDown.Value).ToString(@"X8"), nmea.st_command_parameter_value.WriteMode.overwrite));
                 wrk.SendCommand(cmd, false, true);
                 wrk.SendCommand(new nmea.st_command_savepar(), false, true);
             }
