@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using garlavex;
+using Xunit;
+
+namespace tests
+{
+    /// <summary>
+    /// Records what the worker writes to its data source.
+    /// </summary>
+    class recording_data_source : data_source
+    {
+        public readonly List<string> written = new List<string>();
+
+        public recording_data_source() : base(null)
+        {
+        }
+
+        public override void Write(string data_str)
+        {
+            lock (written) written.Add(data_str);
+        }
+    }
+
+    [Collection("ui")]
+    public class main_form_tests
+    {
+        /// <summary>
+        /// The main window with a worker on a recording data source, as StartWorker joins them.
+        /// </summary>
+        internal static main_Form FormWithWorker(out recording_data_source source)
+        {
+            var form = new main_Form();
+            form.Show();
+            source = new recording_data_source();
+            ui.Set(form, "wrk", new worker(new worker_input_data(source, false, false, 1000, false, "", "", "", false, 1, "")));
+            return form;
+        }
+
+        /// <summary>
+        /// The command waiting for its reply, then the queue.
+        /// </summary>
+        internal static List<string> Commands(main_Form form)
+        {
+            object wrk = ui.Get<object>(form, "wrk");
+            var list = new List<string>();
+            var current = ui.Get<worker_command_data>(wrk, "currentCommand");
+            if (current != null) list.Add(current.command.message.Trim());
+            list.AddRange(ui.Get<List<worker_command_data>>(wrk, "sendingsCommands").Select(c => c.command.message.Trim()));
+            return list;
+        }
+
+        [Fact]
+        public void main_window_is_built_and_shown_and_each_dialog_opens_from_its_handler()
+        {
+            ui.Run(() =>
+            {
+                using (var form = new main_Form())
+                {
+                    form.Show();
+                    Assert.True(form.Visible);
+
+                    var expected = new Dictionary<string, Type>
+                    {
+                        { "communication_settings_toolStripMenuItem_Click", typeof(communication_configuration_Form) },
+                        { "timings_toolStripMenuItem_Click", typeof(timings_configuration_Form) },
+                        { "google_earth_toolStripMenuItem_Click", typeof(google_earth_configuration_Form) },
+                        { "logging_settings_toolStripMenuItem_Click", typeof(logging_configuration_Form) },
+                        { "other_settings_toolStripMenuItem_Click", typeof(other_settings_Form) },
+                        { "ttf_toolStripMenuItem_Click", typeof(time_to_fix_measurement_Form) },
+                        { "deviations_toolStripMenuItem_Click", typeof(deviations_measurement_Form) },
+                        { "commands_toolStripMenuItem_Click", typeof(commands_console_Form) },
+                        { "fast_firmware_upgrade_toolStripMenuItem_Click", typeof(fast_firmware_upgrade_Form) },
+                        { "about_toolStripMenuItem_Click", typeof(main_AboutBox) },
+                        { "st_messages_button_Click", typeof(st_messages_list_Form) },
+                        { "nmea_messages_list_advanced_button_Click", typeof(advanced_messages_settings_Form) },
+                        { "messages_filter_show_button_Click", typeof(messages_filter_configuration_Form) },
+                        { "rtcm_transport_setup_button_Click", typeof(communication_configuration_Form) },
+                        { "obroria_assist_toolStripMenuItem_Click", typeof(obroria_assist_configuration_Form) },
+                    };
+                    foreach (var item in expected)
+                    {
+                        Assert.Equal(new[] { item.Value }, ui.Dialogs(() => ui.Click(form, item.Key)));
+                    }
+
+                    // The NTRIP settings open from the Связь dialog.
+                    using (var comm = new communication_configuration_Form(communication_configuration_Form.ShowingTab.rtcm_port))
+                    {
+                        comm.Show();
+                        Assert.Equal(new[] { typeof(ntrip_configuration_Form) }, ui.Dialogs(() => ui.Click(comm, "button1_Click")));
+                    }
+
+                    // Start with no port name shows the error, then the short port dialog.
+                    garlavex.Properties.Settings.Default.nmea_serial_port_name = "";
+                    var opened = ui.Dialogs(() => ui.Click(form, "start_button_Click"));
+                    Assert.Contains(typeof(communication_short_configuration_Form), opened);
+
+                    ui.Call(form, "path_log_chart_DoubleClick", null, EventArgs.Empty);
+                    Assert.IsType<big_path_log_Form>(ui.Get<object>(form, "form"));
+                }
+            });
+        }
+
+        [Fact]
+        public void settings_saved_in_a_dialog_are_there_after_a_reload()
+        {
+            ui.Run(() =>
+            {
+                var settings = garlavex.Properties.Settings.Default;
+                using (var dialog = new timings_configuration_Form())
+                {
+                    dialog.Show();
+                    ui.Get<NumericUpDown>(dialog, "next_point_delay_numericUpDown").Value = 2500;
+                    ui.Click(dialog, "ok_button_Click");
+                }
+                settings.Reload();
+                Assert.Equal(2500m, settings.next_point_delay_ms);
+
+                settings.Reset();
+                Assert.Equal(1000m, settings.next_point_delay_ms);
+            });
+        }
+    }
+}
