@@ -122,5 +122,52 @@ namespace tests
                 Assert.Equal(1000m, settings.next_point_delay_ms);
             });
         }
+    
+        [Fact]
+        public void tooltips_tray_icon_command_errors_about_and_exit()
+        {
+            ui.Run(() =>
+            {
+                // The tray icons are loaded from the working folder.
+                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                var settings = garlavex.Properties.Settings.Default;
+                using (var form = new main_Form())
+                {
+                    form.Show();
+                    var tooltip = ui.Get<ToolTip>(form, "main_toolTip");
+                    Assert.True(tooltip.Active);
+                    Assert.Equal(popup.Instance().main_form_pdop, tooltip.GetToolTip(ui.Get<Label>(form, "pdop_value_label")));
+                    settings.is_show_popup = false;
+                    ui.Call(form, "UpdatePopup");
+                    Assert.False(tooltip.Active);
+                    settings.Reset();
+
+                    var tray = ui.Get<NotifyIcon>(form, "main_notifyIcon");
+                    ui.Call(form, "ParseRMC", nmea.nmea_manager.GetNMEAData(nmea_tests.Sentence("GNRMC,093000.00,A,5545.0000,N,03737.0000,E,9.7,45.0,120326,,,A")));
+                    Assert.Same(ui.Get<System.Drawing.Icon>(form, "valid_data_icon"), tray.Icon);
+                    ui.Call(form, "ParseRMC", nmea.nmea_manager.GetNMEAData(nmea_tests.Sentence("GNRMC,093001.00,V,,,,,,,120326,,,N")));
+                    Assert.Same(ui.Get<System.Drawing.Icon>(form, "invalid_data_icon"), tray.Icon);
+
+                    // A command with no reply queues the code's message for the error display.
+                    ui.Get<System.Threading.CancellationTokenSource>(form, "error_cts").Cancel();
+                    System.Threading.Thread.Sleep(50);
+                    ui.Call(form, "ParseCommand", new worker_command_data(new nmea.st_command_savepar(), true, false, DateTime.Now, 0));
+                    var errors = ui.Get<List<string>>(form, "error_list");
+                    Assert.Contains(locale.Instance().no_device_response_on_command_error, Assert.Single(errors));
+
+                    using (var about = new main_AboutBox())
+                    {
+                        about.Show();
+                        var texts = about.Controls.OfType<Label>().Select(l => l.Text).ToList();
+                        Assert.Contains(locale.Instance().main_form_caption, texts);
+                        Assert.Contains(locale.Instance().about_dialog_program_description, texts);
+                        Assert.Contains(texts, t => t.StartsWith(locale.Instance().version + " " + Application.ProductVersion));
+                    }
+
+                    ui.Click(form, "exit_toolStripMenuItem_Click");
+                    Assert.True(form.IsDisposed || !form.Visible);
+                }
+            });
+        }
     }
 }

@@ -117,11 +117,8 @@ namespace garlavex
             {
                 if (message_portions_index < message_portions.Count)
                 {
-                    // The timer is re-armed before the callback runs, so a slow or throwing
-                    // handler does not stop the replay. The index is advanced even if delivery
-                    // fails.
-                    timer.Start();
-                    
+                    // The index is advanced even if delivery fails, and the timer is re-armed only
+                    // after the callback, so a short delay cannot deliver one group twice.
                     if (haveNewData != null)
                     {
                         try
@@ -135,6 +132,7 @@ namespace garlavex
                         }
                     }
                     message_portions_index++;
+                    timer.Start();
                 }
             }
             catch
