@@ -48,5 +48,21 @@ namespace tests
             Assert.Equal(0, gga.sattelites_number);
             Assert.True(gga.point.IsEqual(new point(0, 0)));
         }
+    
+        [Fact]
+        public void version_reply_parses_with_and_without_checksum()
+        {
+            var cmd = new st_command_getswver();
+            var with_checksum = (st_command_software_version)cmd.ParseDataResponse(Sentence("PSTMVER,GNSSLIB_8.4.18.25_ARM"));
+            Assert.Equal("GNSSLIB_8.4.18.25_ARM", with_checksum.library_version);
+
+            var without = (st_command_software_version)cmd.ParseDataResponse("$PSTMVER,GNSSLIB_8.4.9.1_ARM,GCC,03212016,101010" + System.Environment.NewLine);
+            Assert.Equal("GNSSLIB_8.4.9.1_ARM", without.library_version);
+            Assert.Equal("GCC", without.compiler_type);
+            Assert.Equal(new System.DateTime(2016, 3, 21, 10, 10, 10), without.comlpile_date_time);
+
+            Assert.Null(cmd.ParseDataResponse(Sentence("PSTMGETSWVERERROR")));
+            Assert.True(cmd.is_error);
+        }
     }
 }

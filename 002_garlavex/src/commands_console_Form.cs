@@ -278,6 +278,7 @@ namespace garlavex
                 port = new SerialPort(Properties.Settings.Default.nmea_serial_port_name, int.Parse(Properties.Settings.Default.nmea_serial_port_speed));
                 port.DataReceived += new SerialDataReceivedEventHandler(port_DataReceived);
                 port.Open();
+                general.RaiseDataReceivedOnMono(port, port_DataReceived);
                 // DTR and RTS are raised after Open, once the port is actually open.
                 port.DtrEnable = true;
                 port.RtsEnable = true;

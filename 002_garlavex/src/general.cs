@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO.Ports;
 using System.Net;
+using System.Reflection;
+using System.Threading;
 
 namespace garlavex
 {
@@ -17,33 +19,61 @@ namespace garlavex
             {
                 string[] prts = SerialPort.GetPortNames();
 
-                var int_ports = new List<int>();
-                for(int i = 0; i < prts.Length; i++)
-                {
-                    // Assumes every name is "COM" followed by a number; any other name throws, and
-                    // the empty list above is returned.
-                    int_ports.Add(int.Parse(prts[i].Substring("COM".Length)));
-                }
-
-                // Sorts numerically, so COM10 comes after COM9 and not after COM1.
-                int_ports.Sort();
-
-                var result_list = new List<string>(int_ports.Count);
-                for(int i = 0; i < int_ports.Count; i++)
-                {
-                    result_list.Add("COM" + int_ports[i]);
-                }
+                // Sorts by length, then by name, so COM10 comes after COM9 and not after COM1;
+                // names other than "COM" and a number (/dev/ttyUSB0 under Mono) sort the same way.
+                var result_list = prts.OrderBy(p => p.Length).ThenBy(p => p, StringComparer.Ordinal).ToList();
 
                 result = result_list.ToArray();
 
             }
             catch
             {
-                // could not parse com port numbers... 
             }
 
             return result;
         }
+
+        /// <summary>
+        /// Mono never raises SerialPort.DataReceived. There a short timer raises it with the Chars event type
+        /// while bytes wait on the open port, and stops once the port is closed; on .NET Framework it does nothing.
+        /// Called right after the port is opened and the handler added.
+        /// </summary>
+        public static void RaiseDataReceivedOnMono(SerialPort port, SerialDataReceivedEventHandler handler)
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                return;
+            }
+
+            var args = (SerialDataReceivedEventArgs)Activator.CreateInstance(typeof(SerialDataReceivedEventArgs),
+                BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { SerialData.Chars }, null);
+            Timer timer = null;
+            timer = new Timer(state =>
+            {
+                if (!Monitor.TryEnter(args))
+                {
+                    return;
+                }
+                try
+                {
+                    if (!port.IsOpen)
+                    {
+                        timer.Dispose();
+                    }
+                    else if (port.BytesToRead > 0)
+                    {
+                        handler(port, args);
+                    }
+                }
+                catch { }
+                finally
+                {
+                    Monitor.Exit(args);
+                }
+            }, null, DataReceivedPollPeriod_ms, DataReceivedPollPeriod_ms);
+        }
+
+        const int DataReceivedPollPeriod_ms = 20;
 
         // parse string with ip address or hostname and converts to ip
         public static IPAddress GetIPAddress(string address)

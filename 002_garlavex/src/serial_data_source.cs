@@ -121,6 +121,7 @@ namespace garlavex
                 // Handlers are attached only here, so no data reaches the viewer until Start is
                 // called, and calling Start twice would deliver each chunk twice.
                 port.DataReceived += new SerialDataReceivedEventHandler(DataReceived);
+                general.RaiseDataReceivedOnMono(port, DataReceived);
                 port.ErrorReceived += new SerialErrorReceivedEventHandler(ErrorReceived);
             }
             catch (Exception ex)

@@ -153,9 +153,12 @@ namespace garlavex
         {
             if (!waitTimer.IsTimeout())
             {
-                // ReadExisting does not block, so this returns only what is already buffered and
-                // the loop keeps polling until the timeout.
-                stringBuffer.Append(port.ReadExisting());
+                // Only what is already buffered is read (Mono's ReadExisting blocks on an empty
+                // port), and the loop keeps polling until the timeout.
+                if (port.BytesToRead > 0)
+                {
+                    stringBuffer.Append(port.ReadExisting());
+                }
                 
                 this.state = WorkState.check_data;
             }

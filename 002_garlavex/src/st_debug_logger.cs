@@ -259,6 +259,7 @@ namespace garlavex
                     debug_port.DtrEnable = true;
                     debug_port.RtsEnable = true;
                     debug_port.DataReceived += DebugDataReceivedSerialPort;
+                    general.RaiseDataReceivedOnMono(debug_port, DebugDataReceivedSerialPort);
                 }
             }
             catch (Exception err)
@@ -338,6 +339,7 @@ namespace garlavex
                     rtcm_sc_104_port.DtrEnable = true;
                     rtcm_sc_104_port.RtsEnable = true;
                     rtcm_sc_104_port.DataReceived += RTCMSC104DataReceivedSerialPort;
+                    general.RaiseDataReceivedOnMono(rtcm_sc_104_port, RTCMSC104DataReceivedSerialPort);
                 }
             }
             catch (Exception err)

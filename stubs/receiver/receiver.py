@@ -1,0 +1,190 @@
+#!/usr/bin/env python3
+"""Stand-in for the GNSS receiver (a device), for running and testing the program without one.
+
+It opens two pseudo-terminals, the receiver's NMEA port and its debug port, and links them under names that Mono's
+SerialPort.GetPortNames lists (default /dev/ttyUSB90 and /dev/ttyUSB91; the links are removed when it stops).
+- NMEA port: sends the sentences of an NMEA log file, one fix (an RMC group) per fix period, in a loop, and answers the
+  $PSTM commands the program sends with the replies that the command classes of 001_nmea parse. It keeps a table of
+  parameters per configuration block (1 current, 2 default, 3 stored): SETPAR writes it by the write mode (0 overwrite,
+  1 OR, 2 AND NOT), SAVEPAR copies the current block to the stored one, RESTOREPAR brings back the defaults.
+- Debug port: writes a line of text for each command received, and counts (and prints) the bytes written to it (RTCM).
+The program opens a pseudo-terminal only with stubs/receiver/pty_modem.c preloaded (see the README).
+
+Usage: receiver.py LOG_FILE [--nmea LINK] [--debug LINK] [--period SECONDS]
+"""
+import argparse
+import os
+import select
+import signal
+import sys
+import time
+import tty
+
+CURRENT, DEFAULT, STORED = 1, 2, 3
+
+# Parameters whose value is text (decimal numbers, lists, strings); all others are 32-bit hex words.
+TEXT_PARAMETERS = {301, 302, 303, 304, 305, 306, 400, 401, 402, 403, 500}
+
+DEFAULTS = {
+    100: 2,             # UART of the debug messages (UART1)
+    101: 0,             # UART of the NMEA messages (UART0)
+    102: 0x0A,          # NMEA port speed: index 10, 115200
+    103: 0,             # debug mode off
+    124: 1,             # NMEA and debug output separate
+    130: 48,            # clock in MHz
+    190: 1, 191: 1, 192: 1,                 # message list rates
+    200: 0x00630004,    # GPS, GLONASS, SBAS on
+    201: 0x00080046,    # list 0: GGA, GSA, RMC, GSV
+    210: 0, 211: 0, 227: 0, 228: 0, 229: 0, 230: 0,
+    303: "1.0",         # fix period in s
+    500: "stand-in",    # custom version string
+}
+
+# Commands that are acknowledged with "$PSTM<name>OK".
+ACKNOWLEDGED = {"HOT", "WARM", "COLD", "SRR", "GPSRESET", "GPSRESTART", "GPSSUSPEND", "RESUME"}
+
+VERSION = "GNSSLIB_8.4.18.25_ARM"
+
+
+def sentence(body):
+    checksum = 0
+    for byte in body.encode():
+        checksum ^= byte
+    return "$%s*%02X\r\n" % (body, checksum)
+
+
+class receiver:
+    def __init__(self, log_lines):
+        self.groups = []
+        for line in log_lines:
+            if "RMC" in line or not self.groups:
+                self.groups.append([])
+            self.groups[-1].append(line)
+        self.next_group = 0
+        self.blocks = {block: dict(DEFAULTS) for block in (CURRENT, DEFAULT, STORED)}
+        self.commands = 0
+        self.debug_bytes = 0
+
+    def next_fix(self):
+        group = self.groups[self.next_group % len(self.groups)]
+        self.next_group += 1
+        return "".join(line + "\r\n" for line in group)
+
+    def value_text(self, parameter, value):
+        return value if parameter in TEXT_PARAMETERS else "0x%08X" % value
+
+    def answer(self, line):
+        """The reply to one line from the program, or None for a line that is no $PSTM command."""
+        if not line.startswith("$PSTM"):
+            return None
+        fields = line[1:].split("*")[0].split(",")
+        name = fields[0][len("PSTM"):]
+        self.commands += 1
+        try:
+            if name == "SETPAR":
+                block, parameter = int(fields[1][0]), int(fields[1][1:])
+                mode = int(fields[-1]) if len(fields) > 3 else 0
+                value = ",".join(fields[2:-1]) if len(fields) > 3 else fields[2]
+                if parameter in TEXT_PARAMETERS:
+                    self.blocks[block][parameter] = value
+                else:
+                    new = int(value, 16)
+                    old = self.blocks[block].get(parameter, 0)
+                    self.blocks[block][parameter] = (new, old | new, old & ~new)[mode] & 0xFFFFFFFF
+                return sentence("PSTMSETPAROK," + fields[1])
+            if name == "GETPAR":
+                block, parameter = int(fields[1][0]), int(fields[1][1:])
+                value = self.blocks[block][parameter]
+                return sentence("PSTMSETPAR,%s,%s" % (fields[1], self.value_text(parameter, value)))
+            if name == "SAVEPAR":
+                self.blocks[STORED] = dict(self.blocks[CURRENT])
+                return sentence("PSTMSAVEPAROK")
+            if name == "RESTOREPAR":
+                self.blocks[CURRENT] = dict(DEFAULTS)
+                self.blocks[STORED] = dict(DEFAULTS)
+                return sentence("PSTMRESTOREPAROK")
+            if name == "GETSWVER":
+                return sentence("PSTMVER," + VERSION)
+            if name in ACKNOWLEDGED:
+                return sentence("PSTM%sOK" % name)
+        except (IndexError, KeyError, ValueError):
+            pass
+        return sentence("PSTM%sERROR" % name)
+
+
+def open_port(link):
+    master, slave = os.openpty()
+    tty.setraw(slave)
+    os.set_blocking(master, False)
+    if os.path.islink(link):
+        os.remove(link)
+    os.symlink(os.ttyname(slave), link)
+    # The slave stays open here too, so the master keeps working while the program has the port closed.
+    return master, slave
+
+
+def write(fd, text):
+    try:
+        os.write(fd, text.encode() if isinstance(text, str) else text)
+    except (BlockingIOError, OSError):
+        # Nobody reads the port and its buffer is full: the data is dropped, as on a serial line.
+        pass
+
+
+def main():
+    parser = argparse.ArgumentParser(description="Stand-in for the GNSS receiver on two pseudo-terminals.")
+    parser.add_argument("log_file")
+    parser.add_argument("--nmea", default="/dev/ttyUSB90")
+    parser.add_argument("--debug", default="/dev/ttyUSB91")
+    parser.add_argument("--period", type=float, default=1.0)
+    args = parser.parse_args()
+
+    with open(args.log_file) as f:
+        device = receiver([line.strip() for line in f if line.strip()])
+    nmea_master, _ = open_port(args.nmea)
+    debug_master, _ = open_port(args.debug)
+
+    def stop(*_):
+        for link in (args.nmea, args.debug):
+            if os.path.islink(link):
+                os.remove(link)
+        print("stopped: %d commands, %d bytes on the debug port" % (device.commands, device.debug_bytes), flush=True)
+        sys.exit(0)
+
+    signal.signal(signal.SIGTERM, stop)
+    signal.signal(signal.SIGINT, stop)
+    print("receiver stand-in: NMEA port %s, debug port %s" % (args.nmea, args.debug), flush=True)
+
+    received = ""
+    next_fix = time.monotonic()
+    while True:
+        now = time.monotonic()
+        if now >= next_fix:
+            write(nmea_master, device.next_fix())
+            next_fix = now + args.period
+        ready, _, _ = select.select([nmea_master, debug_master], [], [], max(0.0, next_fix - time.monotonic()))
+        if nmea_master in ready:
+            try:
+                received += os.read(nmea_master, 4096).decode("latin-1")
+            except OSError:
+                pass
+            while "\n" in received:
+                line, received = received.split("\n", 1)
+                line = line.strip()
+                reply = device.answer(line)
+                if reply:
+                    write(nmea_master, reply)
+                    write(debug_master, "command received: %s\r\n" % line)
+                    print("command: %s -> %s" % (line, reply.strip()), flush=True)
+        if debug_master in ready:
+            try:
+                data = os.read(debug_master, 4096)
+            except OSError:
+                data = b""
+            if data:
+                device.debug_bytes += len(data)
+                print("debug port: %d bytes received, %d in all" % (len(data), device.debug_bytes), flush=True)
+
+
+if __name__ == "__main__":
+    main()
