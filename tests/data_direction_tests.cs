@@ -86,7 +86,7 @@ namespace tests
         {
             ui.Run(() =>
             {
-                using (var form = new main_Form())
+                using (var form = ui.MainForm())
                 {
                     // 9600 bit/s; list 0: three messages each fix, list 1: two messages every second fix.
                     ui.Set(form, "NMEAListMask_low", new uint[] { 0x7, 0x3, 0 });

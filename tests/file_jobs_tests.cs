@@ -47,9 +47,8 @@ namespace tests
                 ui.Run(() =>
                 {
                     messages_filter_manager.Instance().LoadRules();
-                    using (var form = new main_Form())
+                    using (var form = ui.MainForm())
                     {
-                        form.Show();
                         ui.Click(form, "start_button_Click");
                         var valid = ui.Get<Label>(form, "valid_points_number_value_label");
                         Pump(() => valid.Text == "150");

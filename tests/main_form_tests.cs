@@ -32,8 +32,7 @@ namespace tests
         /// </summary>
         internal static main_Form FormWithWorker(out recording_data_source source)
         {
-            var form = new main_Form();
-            form.Show();
+            var form = ui.MainForm();
             source = new recording_data_source();
             ui.Set(form, "wrk", new worker(new worker_input_data(source, false, false, 1000, false, "", "", "", false, 1, "")));
             return form;
@@ -57,9 +56,8 @@ namespace tests
         {
             ui.Run(() =>
             {
-                using (var form = new main_Form())
+                using (var form = ui.MainForm())
                 {
-                    form.Show();
                     Assert.True(form.Visible);
 
                     var expected = new Dictionary<string, Type>
@@ -131,9 +129,8 @@ namespace tests
                 // The tray icons are loaded from the working folder.
                 Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
                 var settings = garlavex.Properties.Settings.Default;
-                using (var form = new main_Form())
+                using (var form = ui.MainForm())
                 {
-                    form.Show();
                     var tooltip = ui.Get<ToolTip>(form, "main_toolTip");
                     Assert.True(tooltip.Active);
                     Assert.Equal(popup.Instance().main_form_pdop, tooltip.GetToolTip(ui.Get<Label>(form, "pdop_value_label")));

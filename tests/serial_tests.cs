@@ -49,9 +49,8 @@ namespace tests
             {
                 ui.Run(() =>
                 {
-                    using (var form = new main_Form())
+                    using (var form = ui.MainForm())
                     {
-                        form.Show();
                         ui.Click(form, "start_button_Click");
                         var latitude = ui.Get<Label>(form, "latitude_value_label");
                         Pump(() => latitude.Text.StartsWith("55°"));

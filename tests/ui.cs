@@ -24,6 +24,18 @@ namespace tests
             if (error != null) throw new Exception(error.ToString());
         }
 
+        /// <summary>
+        /// The main window, shown. Its error display loop (which reads the settings every millisecond and is never
+        /// stopped by the program, which has one window) is stopped when the test disposes it.
+        /// </summary>
+        public static garlavex.main_Form MainForm()
+        {
+            var form = new garlavex.main_Form();
+            form.Disposed += (s, e) => Get<CancellationTokenSource>(form, "error_cts").Cancel();
+            form.Show();
+            return form;
+        }
+
         public static object Call(object target, string method, params object[] args)
         {
             try

@@ -900,10 +900,10 @@ namespace garlavex
         {
             if (wrk != null)
             {
-                wrk.SendCommand(new nmea.st_command_getpar(new nmea.st_command_parameter(ObroriaAssistInterCommandDelay_ms)));
-                wrk.SendCommand(new nmea.st_command_getpar(new nmea.st_command_parameter(304)));
-                wrk.SendCommand(new nmea.st_command_getpar(new nmea.st_command_parameter(305)));
-                wrk.SendCommand(new nmea.st_command_getpar(new nmea.st_command_parameter(306)));
+                wrk.SendCommand(new nmea.st_command_getpar(new nmea.st_command_parameter(ObroriaAssistInterCommandDelay_ms)), true);
+                wrk.SendCommand(new nmea.st_command_getpar(new nmea.st_command_parameter(304)), true);
+                wrk.SendCommand(new nmea.st_command_getpar(new nmea.st_command_parameter(305)), true);
+                wrk.SendCommand(new nmea.st_command_getpar(new nmea.st_command_parameter(306)), true);
             }
         }
 
@@ -942,7 +942,7 @@ namespace garlavex
         {
             if (wrk != null)
             {
-                wrk.SendCommand(new nmea.st_command_getpar(new nmea.st_command_parameter(215)));
+                wrk.SendCommand(new nmea.st_command_getpar(new nmea.st_command_parameter(215)), true);
             }
         }
 

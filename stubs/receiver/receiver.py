@@ -36,12 +36,25 @@ DEFAULTS = {
     200: 0x00630004,    # GPS, GLONASS, SBAS on
     201: 0x00080046,    # list 0: GGA, GSA, RMC, GSV
     210: 0, 211: 0, 227: 0, 228: 0, 229: 0, 230: 0,
+    215: 0,             # position hold auto-survey samples
+    301: "1.000000e-004",   # 1PPS pulse length in s
+    302: "0.000000e+000",   # 1PPS delay in s
     303: "1.0",         # fix period in s
+    304: "0.0", 305: "0.0", 306: "0.0",     # position hold latitude, longitude, altitude
+    400: "10,10,10,10", 401: "10,10,10,10", 402: "10,10,10,10", 403: "10,10,10,10",  # DOP thresholds
     500: "stand-in",    # custom version string
 }
 
 # Commands that are acknowledged with "$PSTM<name>OK".
-ACKNOWLEDGED = {"HOT", "WARM", "COLD", "SRR", "GPSRESET", "GPSRESTART", "GPSSUSPEND", "RESUME"}
+ACKNOWLEDGED = {"HOT", "WARM", "COLD", "SRR", "GPSRESET", "GPSRESTART", "GPSSUSPEND", "RESUME", "LPWFI",
+                "STAGPSINVALIDATE", "PEPHUPONOFF", "REPHUPONOFF"}
+
+# Seconds with no fix after a restart, so that the time to first fix can be measured.
+RESTART_NO_FIX = {"HOT": 1, "WARM": 2, "COLD": 3, "SRR": 2, "GPSRESET": 3}
+
+# Bits of parameter 201 (message list 0) that switch on the stand-in's own $PSTM messages.
+SBAS_MESSAGE, POSHOLD_MESSAGE, AGPS_MESSAGE = 1 << 14, 1 << 26, 1 << 28
+POSITION_HOLD = 1 << 26     # bit of parameter 200
 
 VERSION = "GNSSLIB_8.4.18.25_ARM"
 
@@ -64,11 +77,34 @@ class receiver:
         self.blocks = {block: dict(DEFAULTS) for block in (CURRENT, DEFAULT, STORED)}
         self.commands = 0
         self.debug_bytes = 0
+        self.no_fix_until = 0
+        self.agps = False
 
     def next_fix(self):
         group = self.groups[self.next_group % len(self.groups)]
         self.next_group += 1
+        if time.monotonic() < self.no_fix_until:
+            return sentence("GNRMC,,V,,,,,,,,,,N")
+        messages = self.blocks[CURRENT][201]
+        if messages & SBAS_MESSAGE:
+            group = group + [sentence("PSTMSBAS,1,1,33,30,150,40").strip()]
+        if messages & POSHOLD_MESSAGE:
+            group = group + [sentence("PSTMPOSHOLD,%d,%s" % (self.blocks[CURRENT][200] & POSITION_HOLD and 1,
+                                                            ",".join(self.position_hold()))).strip()]
+        if messages & AGPS_MESSAGE:
+            # Satellite number plus 32 times the ephemeris age in days.
+            group = group + [sentence("PSTMAGPS,1,1,%s,1.6,0.9,1.3" % ",".join(
+                str(number + 32 * age) for number, age in ((1, 2), (3, 3), (7, 1), (11, 4)))).strip()]
         return "".join(line + "\r\n" for line in group)
+
+    def position_hold(self):
+        """Latitude, N/S, longitude, E/W as NMEA writes them, and the altitude, from parameters 304 to 306."""
+        fields = []
+        for parameter, positive, negative, width in ((304, "N", "S", 2), (305, "E", "W", 3)):
+            degrees = float(self.blocks[CURRENT].get(parameter, "0"))
+            whole = int(abs(degrees))
+            fields += ["%0*d%07.4f" % (width, whole, (abs(degrees) - whole) * 60), positive if degrees >= 0 else negative]
+        return fields + [self.blocks[CURRENT].get(306, "0")]
 
     def value_text(self, parameter, value):
         return value if parameter in TEXT_PARAMETERS else "0x%08X" % value
@@ -105,6 +141,24 @@ class receiver:
                 return sentence("PSTMRESTOREPAROK")
             if name == "GETSWVER":
                 return sentence("PSTMVER," + VERSION)
+            if name == "SETCONSTMASK":
+                return sentence("PSTMSETCONSTMASKOK," + fields[1])
+            if name == "STAGPSONOFF":
+                self.agps = fields[1] == "1"
+                return sentence("PSTMPOLSTARTED" if self.agps else "PSTMPOLSUSPENDED")
+            if name == "GETAGPSSTATUS":
+                return sentence("PSTMAGPSSTATUS,%d" % (0 if self.agps else 1))
+            if name == "ENABLEPOSITIONHOLD":
+                enable = fields[1] == "1"
+                current = self.blocks[CURRENT]
+                current[200] = current[200] | POSITION_HOLD if enable else current[200] & ~POSITION_HOLD
+                for parameter, value, direction, negative in ((304, fields[2], fields[3], "S"), (305, fields[4], fields[5], "W")):
+                    degrees = int(float(value) / 100) + (float(value) % 100) / 60
+                    current[parameter] = "%.7f" % (-degrees if direction == negative else degrees)
+                current[306] = "%.4f" % float(fields[6])
+                return sentence("PSTMPOSITIONHOLD," + ("ENABLED" if enable else "DISABLED"))
+            if name in RESTART_NO_FIX:
+                self.no_fix_until = time.monotonic() + RESTART_NO_FIX[name]
             if name in ACKNOWLEDGED:
                 return sentence("PSTM%sOK" % name)
         except (IndexError, KeyError, ValueError):
