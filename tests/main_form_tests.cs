@@ -115,6 +115,9 @@ namespace tests
                 }
                 settings.Reload();
                 Assert.Equal(2500m, settings.next_point_delay_ms);
+                // Settings the dialog left alone keep their values too.
+                Assert.Equal("115200", settings.nmea_serial_port_speed);
+                Assert.Equal("serial", settings.data_source_type);
 
                 settings.Reset();
                 Assert.Equal(1000m, settings.next_point_delay_ms);

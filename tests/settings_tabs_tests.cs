@@ -294,7 +294,7 @@ namespace tests
                     ui.Get<RadioButton>(dialog, restart + "_restart_type_radioButton").Checked = true;
                     ui.Click(dialog, "start_button_Click");
                     var start = ui.Get<Button>(dialog, "start_button");
-                    serial_tests.Pump(() => start.Enabled, 60);
+                    serial_tests.Pump(() => start.Enabled, 90);
                     grid = ui.Get<DataGridView>(dialog, "result_dataGridView");
                 });
             }

@@ -382,7 +382,9 @@ namespace garlavex
                 request_str += Environment.NewLine;
                 byte[] request_byte = Encoding.ASCII.GetBytes(request_str);
                 rtcm_net_connection.GetStream().Write(request_byte, 0, request_byte.Length);
-                byte[] response_byte = Encoding.ASCII.GetBytes(NTRIPValidResponse + Environment.NewLine);
+                // A caster ends the status line with CR LF, as the protocol says (Environment.NewLine
+                // is a lone LF under Mono).
+                byte[] response_byte = Encoding.ASCII.GetBytes(NTRIPValidResponse + "\r\n");
                 timer t = new timer(NTRIPReadTimeout_ms);
                 // Waits up to 5 s for enough bytes to hold the expected status line.
                 while (!t.IsTimeout() && rtcm_net_connection.Available < response_byte.Length)
@@ -391,9 +393,9 @@ namespace garlavex
                     throw new Exception(locale.Instance().ntrip_server_no_server_response_error);
                 byte[] server_response = new byte[response_byte.Length];
                 rtcm_net_connection.GetStream().Read(server_response, 0, response_byte.Length);
-                // The first bytes must match "ICY 200 OK" plus the platform newline exactly. Any
-                // other reply, such as a source table, is rejected.
-                if (Encoding.ASCII.GetString(server_response) != NTRIPValidResponse + Environment.NewLine)
+                // The first bytes must match "ICY 200 OK" plus CR LF exactly. Any other reply, such
+                // as a source table, is rejected.
+                if (Encoding.ASCII.GetString(server_response) != NTRIPValidResponse + "\r\n")
                     throw new Exception(locale.Instance().ntrip_server_invalid_server_response_error);
                 // From here on, data arrives through NewDataFromNetwork callbacks on thread-pool
                 // threads.

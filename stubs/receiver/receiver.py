@@ -8,9 +8,10 @@ SerialPort.GetPortNames lists (default /dev/ttyUSB90 and /dev/ttyUSB91; the link
   parameters per configuration block (1 current, 2 default, 3 stored): SETPAR writes it by the write mode (0 overwrite,
   1 OR, 2 AND NOT), SAVEPAR copies the current block to the stored one, RESTOREPAR brings back the defaults.
 - Debug port: writes a line of text for each command received, and counts (and prints) the bytes written to it (RTCM).
+- With --rtcm, a spare port on which an RTCM source sends the bytes of --rtcm-file, a chunk per fix period, in a loop.
 The program opens a pseudo-terminal only with stubs/receiver/pty_modem.c preloaded (see the README).
 
-Usage: receiver.py LOG_FILE [--nmea LINK] [--debug LINK] [--period SECONDS]
+Usage: receiver.py LOG_FILE [--nmea LINK] [--debug LINK] [--period SECONDS] [--rtcm LINK --rtcm-file FILE]
 """
 import argparse
 import os
@@ -191,15 +192,24 @@ def main():
     parser.add_argument("--nmea", default="/dev/ttyUSB90")
     parser.add_argument("--debug", default="/dev/ttyUSB91")
     parser.add_argument("--period", type=float, default=1.0)
+    parser.add_argument("--rtcm")
+    parser.add_argument("--rtcm-file")
     args = parser.parse_args()
 
     with open(args.log_file) as f:
         device = receiver([line.strip() for line in f if line.strip()])
     nmea_master, _ = open_port(args.nmea)
     debug_master, _ = open_port(args.debug)
+    links = [args.nmea, args.debug]
+    if args.rtcm:
+        rtcm_master, _ = open_port(args.rtcm)
+        links.append(args.rtcm)
+        with open(args.rtcm_file, "rb") as f:
+            rtcm = f.read()
+        rtcm_position = 0
 
     def stop(*_):
-        for link in (args.nmea, args.debug):
+        for link in links:
             if os.path.islink(link):
                 os.remove(link)
         print("stopped: %d commands, %d bytes on the debug port" % (device.commands, device.debug_bytes), flush=True)
@@ -216,6 +226,9 @@ def main():
         if now >= next_fix:
             write(nmea_master, device.next_fix())
             next_fix = now + args.period
+            if args.rtcm:
+                write(rtcm_master, rtcm[rtcm_position:rtcm_position + 256])
+                rtcm_position = (rtcm_position + 256) % len(rtcm)
         ready, _, _ = select.select([nmea_master, debug_master], [], [], max(0.0, next_fix - time.monotonic()))
         if nmea_master in ready:
             try:

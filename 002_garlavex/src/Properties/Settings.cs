@@ -14,6 +14,19 @@ namespace garlavex.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono writes a string or colour setting that still holds its default as an empty value; setting each
+        /// value to itself first makes it write the value. On .NET Framework this changes nothing.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty property in Properties)
+            {
+                this[property.Name] = this[property.Name];
+            }
+            base.Save();
+        }
+
         [UserScopedSetting]
         [DefaultSettingValue("RMC")]
         public string alignment_message
