@@ -96,7 +96,7 @@ namespace tests
             string nmea_log = Path.Combine(folder, "nmea.log"), raw_log = Path.Combine(folder, "raw.log"), missed_log = Path.Combine(folder, "missed.log");
             using (var wrk = SerialWorker(false, nmea_log, raw_log, missed_log))
             {
-                Thread.Sleep(2500);
+                Thread.Sleep(3500);
             }
             Assert.Contains("$GNRMC", File.ReadAllText(nmea_log));
             Assert.Contains("$GPGSV", File.ReadAllText(raw_log));

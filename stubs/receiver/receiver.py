@@ -8,6 +8,9 @@ SerialPort.GetPortNames lists (default /dev/ttyUSB90 and /dev/ttyUSB91; the link
   parameters per configuration block (1 current, 2 default, 3 stored): SETPAR writes it by the write mode (0 overwrite,
   1 OR, 2 AND NOT), SAVEPAR copies the current block to the stored one, RESTOREPAR brings back the defaults.
 - Debug port: writes a line of text for each command received, and counts (and prints) the bytes written to it (RTCM).
+- Firmware upgrade: after $PSTMFWUPGRADE the NMEA port plays the device's flasher for an upgrade image, and a
+  bootloader packet on the debug port starts the flasher for a full image; either keeps the pages it receives, checks
+  the image's CRC and answers ACK or NAK, then the receiver goes back to sending sentences.
 - With --rtcm, a spare port on which an RTCM source sends the bytes of --rtcm-file, a chunk per fix period, in a loop.
 The program opens a pseudo-terminal only with stubs/receiver/pty_modem.c preloaded (see the README).
 
@@ -17,9 +20,11 @@ import argparse
 import os
 import select
 import signal
+import struct
 import sys
 import time
 import tty
+import zlib
 
 CURRENT, DEFAULT, STORED = 1, 2, 3
 
@@ -60,6 +65,108 @@ POSITION_HOLD = 1 << 26     # bit of parameter 200
 VERSION = "GNSSLIB_8.4.18.25_ARM"
 
 
+ACK, NAK = b"\xcc", b"\xdd"
+FLASHER_IDENTIFIER = struct.pack("<I", 0xBCD3F134)
+FLASHER_SYNC = struct.pack("<I", 0x83A4310B)
+BOOTLOADER_HEADER = struct.pack("<Q", 0x83984073BCD501F4)
+START_COMMUNICATION, FLASHER_READY = 0xA3, 0x4A
+PAGE_SIZE = 16384
+
+
+class flasher:
+    """The device's side of a firmware upload, fed with the bytes the program sends; feed() returns the reply.
+
+    Upgrade image (NMEA port): identifier -> sync; 0xA3 -> ACK; 20 bytes of options (NVM erase flag, size, CRC); 0x4A ->
+    ACK ACK, then ACK for the erase of the program area (and one for the NVM); ACK per page; ACK or NAK for the CRC.
+    Full image (debug port): bootloader packet (header, size, entry point, CRC, flasher program) -> 0xA3, or NAK for a
+    bad CRC; 0x4A -> ACK; 28 bytes of image header (size, boot mode, CRC, NVM erase flag at 20) -> ACK, ACK after the
+    erase; the pages and the CRC as above.
+    """
+
+    def __init__(self, full):
+        self.state = "bootloader" if full else "identifier"
+        self.buffer = b""
+        self.image = bytearray()
+        self.done = False
+
+    def feed(self, data):
+        self.buffer += data
+        reply = b""
+        while True:
+            step = self.step()
+            if step is None:
+                return reply
+            reply += step
+
+    def take(self, count):
+        if len(self.buffer) < count:
+            return None
+        data, self.buffer = self.buffer[:count], self.buffer[count:]
+        return data
+
+    def step(self):
+        """One step of the protocol: the reply, or None when more bytes are needed."""
+        if self.state == "identifier":
+            if self.buffer.find(FLASHER_IDENTIFIER) < 0:
+                return None
+            self.buffer = b""
+            self.state = "start"
+            return FLASHER_SYNC
+        if self.state in ("start", "ready"):
+            # Repeated identifiers (or whatever came before) are passed over up to the byte awaited.
+            wanted = START_COMMUNICATION if self.state == "start" else FLASHER_READY
+            position = self.buffer.find(bytes([wanted]))
+            if position < 0:
+                self.buffer = b""
+                return None
+            self.buffer = self.buffer[position + 1:]
+            if self.state == "start":
+                self.state = "options"
+                return ACK
+            self.state = "image_header" if self.full_image else "pages"
+            return ACK if self.full_image else ACK + ACK + ACK + (ACK if self.erase_nvm else b"")
+        if self.state == "options":
+            options = self.take(20)
+            if options is None:
+                return None
+            self.erase_nvm = options[0] == 1
+            self.size, self.crc = struct.unpack("<II", options[4:12])
+            self.full_image = False
+            self.state = "ready"
+            return b""
+        if self.state == "bootloader":
+            if len(self.buffer) < 28:
+                return None
+            size, entry = struct.unpack("<II", self.buffer[20:28])
+            packet = self.take(28 + size)
+            if packet is None:
+                return None
+            crc = struct.unpack("<I", packet[16:20])[0]
+            self.full_image = True
+            self.state = "ready"
+            return bytes([START_COMMUNICATION]) if zlib.crc32(packet[20:]) == crc else NAK
+        if self.state == "image_header":
+            header = self.take(28)
+            if header is None:
+                return None
+            self.size, _, self.crc = struct.unpack("<III", header[:12])
+            self.state = "pages"
+            return ACK + ACK
+        if self.state == "pages":
+            page = self.take(min(PAGE_SIZE, self.size - len(self.image)))
+            if page is None:
+                return None
+            self.image += page
+            if len(self.image) < self.size:
+                return ACK
+            self.done = True
+            self.state = "finished"
+            good = zlib.crc32(struct.pack("<I", self.size) + bytes(self.image)) == self.crc
+            print("flasher: %d bytes received, CRC %s" % (self.size, "good" if good else "wrong"), flush=True)
+            return ACK + (ACK if good else NAK)
+        return None
+
+
 def sentence(body):
     checksum = 0
     for byte in body.encode():
@@ -80,6 +187,8 @@ class receiver:
         self.debug_bytes = 0
         self.no_fix_until = 0
         self.agps = False
+        self.flasher = None         # the flasher on the NMEA port (upgrade image)
+        self.debug_flasher = None   # the flasher on the debug port (full image)
 
     def next_fix(self):
         group = self.groups[self.next_group % len(self.groups)]
@@ -142,6 +251,9 @@ class receiver:
                 return sentence("PSTMRESTOREPAROK")
             if name == "GETSWVER":
                 return sentence("PSTMVER," + VERSION)
+            if name == "FWUPGRADE":
+                self.flasher = flasher(full=False)
+                return sentence("PSTMFWUPGRADEOK")
             if name == "SETCONSTMASK":
                 return sentence("PSTMSETCONSTMASKOK," + fields[1])
             if name == "STAGPSONOFF":
@@ -219,11 +331,11 @@ def main():
     signal.signal(signal.SIGINT, stop)
     print("receiver stand-in: NMEA port %s, debug port %s" % (args.nmea, args.debug), flush=True)
 
-    received = ""
+    received = b""
     next_fix = time.monotonic()
     while True:
         now = time.monotonic()
-        if now >= next_fix:
+        if now >= next_fix and not device.flasher and not device.debug_flasher:
             write(nmea_master, device.next_fix())
             next_fix = now + args.period
             if args.rtcm:
@@ -232,23 +344,37 @@ def main():
         ready, _, _ = select.select([nmea_master, debug_master], [], [], max(0.0, next_fix - time.monotonic()))
         if nmea_master in ready:
             try:
-                received += os.read(nmea_master, 4096).decode("latin-1")
+                received += os.read(nmea_master, 65536)
             except OSError:
                 pass
-            while "\n" in received:
-                line, received = received.split("\n", 1)
-                line = line.strip()
+            while device.flasher or b"\n" in received:
+                if device.flasher:
+                    write(nmea_master, device.flasher.feed(received))
+                    received = b""
+                    if device.flasher.done:
+                        device.flasher = None
+                    break
+                line, received = received.split(b"\n", 1)
+                line = line.decode("latin-1").strip()
                 reply = device.answer(line)
                 if reply:
                     write(nmea_master, reply)
-                    write(debug_master, "command received: %s\r\n" % line)
+                    if not device.debug_flasher:
+                        write(debug_master, "command received: %s\r\n" % line)
                     print("command: %s -> %s" % (line, reply.strip()), flush=True)
         if debug_master in ready:
             try:
-                data = os.read(debug_master, 4096)
+                data = os.read(debug_master, 65536)
             except OSError:
                 data = b""
-            if data:
+            if not device.debug_flasher and BOOTLOADER_HEADER in data:
+                device.debug_flasher = flasher(full=True)
+                data = data[data.index(BOOTLOADER_HEADER):]
+            if device.debug_flasher:
+                write(debug_master, device.debug_flasher.feed(data))
+                if device.debug_flasher.done:
+                    device.debug_flasher = None
+            elif data:
                 device.debug_bytes += len(data)
                 print("debug port: %d bytes received, %d in all" % (len(data), device.debug_bytes), flush=True)
 
