@@ -38,7 +38,7 @@ namespace tests
         internal static worker SerialWorker(bool auto_polling = false, string nmea_log = "", string raw_log = "", string missed_log = "")
         {
             return new worker(new worker_input_data(new serial_data_source(null, NmeaPort, 115200),
-                nmea_log != "", raw_log != "", 500, missed_log != "", nmea_log, raw_log, missed_log, auto_polling, 1, "$PSTMGETSWVER"));
+                nmea_log != "", raw_log != "", 100, missed_log != "", nmea_log, raw_log, missed_log, auto_polling, 1, "$PSTMGETSWVER"));
         }
 
         [Fact]
@@ -100,7 +100,7 @@ namespace tests
             }
             Assert.Contains("$GNRMC", File.ReadAllText(nmea_log));
             Assert.Contains("$GPGSV", File.ReadAllText(raw_log));
-            // Fixes come once a second while the worker waits at most 500 ms for the next one.
+            // Fixes come once a second while the worker waits at most 100 ms for the next one.
             Assert.Contains(locale.Instance().delay, File.ReadAllText(missed_log));
 
             string rotating = Path.Combine(folder, "rotating.log");
