@@ -45,9 +45,12 @@ namespace tests
         {
             object wrk = ui.Get<object>(form, "wrk");
             var list = new List<string>();
-            var current = ui.Get<worker_command_data>(wrk, "currentCommand");
-            if (current != null) list.Add(current.command.message.Trim());
-            list.AddRange(ui.Get<List<worker_command_data>>(wrk, "sendingsCommands").Select(c => c.command.message.Trim()));
+            lock (ui.Get<object>(wrk, "locker"))
+            {
+                var current = ui.Get<worker_command_data>(wrk, "currentCommand");
+                if (current != null) list.Add(current.command.message.Trim());
+                list.AddRange(ui.Get<List<worker_command_data>>(wrk, "sendingsCommands").Select(c => c.command.message.Trim()));
+            }
             return list;
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -143,7 +144,7 @@ namespace tests
                 Assert.True(Control<CheckBox>(form, "sattelites_set_galileo_checkBox").Checked);
 
                 Exchange(form, "fast_constellation_switch_set_button_Click");
-                Assert.Empty(ui.Get<System.Collections.Generic.List<string>>(form, "error_list"));
+                Assert.Empty(ui.Get<List<string>>(form, "error_list"));
 
                 Control<CheckBox>(form, "is_show_sbas_satellite_checkBox").Checked = true;
                 Exchange(form, "show_sbas_satellite_set_button_Click");
@@ -232,7 +233,7 @@ namespace tests
                 Control<TextBox>(form, "set_parameter_value_textBox").Text = "xyz";
                 ui.Get<System.Threading.CancellationTokenSource>(form, "error_cts").Cancel();
                 Exchange(form, "set_parameter_button_Click");
-                Assert.Contains(ui.Get<System.Collections.Generic.List<string>>(form, "error_list"),
+                Assert.Contains(ui.Get<List<string>>(form, "error_list"),
                     e => e.Contains(locale.Instance().invalid_command_format_error));
             });
         }
@@ -245,7 +246,7 @@ namespace tests
                 ui.Get<System.Threading.CancellationTokenSource>(form, "error_cts").Cancel();
                 Control<CheckBox>(form, "lpwfi_mode_on_checkBox").Checked = true;
                 Exchange(form, "lpwfi_send_button_Click");
-                Assert.Empty(ui.Get<System.Collections.Generic.List<string>>(form, "error_list"));
+                Assert.Empty(ui.Get<List<string>>(form, "error_list"));
             });
         }
 
@@ -278,24 +279,29 @@ namespace tests
             });
         }
     
-        static DataGridView TimeToFixSeries(string restart, decimal max_wait_sec)
+        static List<string[]> TimeToFixSeries(string restart, decimal max_wait_sec)
         {
             var settings = garlavex.Properties.Settings.Default;
             serial_tests.UseReceiver();
             settings.ttf_measurement_loops_number = 3;
             settings.ttf_measurement_max_wait_time_sec = max_wait_sec;
-            DataGridView grid = null;
+            var grid = new List<string[]>();
             try
             {
                 ui.Run(() =>
                 {
-                    var dialog = new time_to_fix_measurement_Form();
-                    dialog.Show();
-                    ui.Get<RadioButton>(dialog, restart + "_restart_type_radioButton").Checked = true;
-                    ui.Click(dialog, "start_button_Click");
-                    var start = ui.Get<Button>(dialog, "start_button");
-                    serial_tests.Pump(() => start.Enabled, 90);
-                    grid = ui.Get<DataGridView>(dialog, "result_dataGridView");
+                    using (var dialog = new time_to_fix_measurement_Form())
+                    {
+                        dialog.Show();
+                        ui.Get<RadioButton>(dialog, restart + "_restart_type_radioButton").Checked = true;
+                        ui.Click(dialog, "start_button_Click");
+                        var start = ui.Get<Button>(dialog, "start_button");
+                        serial_tests.Pump(() => start.Enabled, 90);
+                        foreach (DataGridViewRow row in ui.Get<DataGridView>(dialog, "result_dataGridView").Rows)
+                        {
+                            grid.Add(row.Cells.Cast<DataGridViewCell>().Select(c => (c.Value ?? "").ToString()).ToArray());
+                        }
+                    }
                 });
             }
             finally
@@ -305,9 +311,9 @@ namespace tests
             return grid;
         }
 
-        static string Cell(DataGridView grid, int row)
+        static string Cell(List<string[]> grid, int row)
         {
-            return grid.Rows[row].Cells[1].Value.ToString();
+            return grid[row][1];
         }
 
         [Fact]
@@ -318,7 +324,7 @@ namespace tests
             double min = double.Parse(Cell(grid, 0).Split(' ')[0]), max = double.Parse(Cell(grid, 1).Split(' ')[0]);
             Assert.InRange(min, 0.5, 3);
             Assert.InRange(max, min, 3);
-            Assert.Equal(locale.Instance().ttf_mesurement_result_cycle + " 2", grid.Rows[6].Cells[0].Value);
+            Assert.Equal(locale.Instance().ttf_mesurement_result_cycle + " 2", grid[6][0]);
 
             // A cold restart leaves it without a fix for three seconds: longer than the maximum wait.
             grid = TimeToFixSeries("cold", 1);

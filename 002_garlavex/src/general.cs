@@ -34,9 +34,9 @@ namespace garlavex
         }
 
         /// <summary>
-        /// Mono never raises SerialPort.DataReceived. There a short timer raises it with the Chars event type
-        /// while bytes wait on the open port, and stops once the port is closed; on .NET Framework it does nothing.
-        /// Called right after the port is opened and the handler added.
+        /// Mono never raises SerialPort.DataReceived. There a thread of the port's own, as on .NET Framework, raises
+        /// it with the Chars event type while bytes wait on the open port, and ends once the port is closed; on .NET
+        /// Framework this does nothing. Called right after the port is opened and the handler added.
         /// </summary>
         public static void RaiseDataReceivedOnMono(SerialPort port, SerialDataReceivedEventHandler handler)
         {
@@ -47,30 +47,21 @@ namespace garlavex
 
             var args = (SerialDataReceivedEventArgs)Activator.CreateInstance(typeof(SerialDataReceivedEventArgs),
                 BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { SerialData.Chars }, null);
-            Timer timer = null;
-            timer = new Timer(state =>
+            new Thread(() =>
             {
-                if (!Monitor.TryEnter(args))
-                {
-                    return;
-                }
                 try
                 {
-                    if (!port.IsOpen)
+                    while (port.IsOpen)
                     {
-                        timer.Dispose();
-                    }
-                    else if (port.BytesToRead > 0)
-                    {
-                        handler(port, args);
+                        if (port.BytesToRead > 0)
+                        {
+                            handler(port, args);
+                        }
+                        Thread.Sleep(DataReceivedPollPeriod_ms);
                     }
                 }
                 catch { }
-                finally
-                {
-                    Monitor.Exit(args);
-                }
-            }, null, DataReceivedPollPeriod_ms, DataReceivedPollPeriod_ms);
+            }) { IsBackground = true }.Start();
         }
 
         const int DataReceivedPollPeriod_ms = 20;
