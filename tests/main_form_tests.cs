@@ -110,11 +110,15 @@ namespace tests
             ui.Run(() =>
             {
                 var settings = garlavex.Properties.Settings.Default;
+                // Сохранить pressed in the modal dialog, as the user does.
                 using (var dialog = new timings_configuration_Form())
                 {
-                    dialog.Show();
-                    ui.Get<NumericUpDown>(dialog, "next_point_delay_numericUpDown").Value = 2500;
-                    ui.Click(dialog, "ok_button_Click");
+                    dialog.Shown += (s, e) =>
+                    {
+                        ui.Get<NumericUpDown>(dialog, "next_point_delay_numericUpDown").Value = 2500;
+                        ui.Get<Button>(dialog, "ok_button").PerformClick();
+                    };
+                    Assert.Equal(DialogResult.OK, dialog.ShowDialog());
                 }
                 settings.Reload();
                 Assert.Equal(2500m, settings.next_point_delay_ms);
@@ -127,6 +131,48 @@ namespace tests
             });
         }
     
+        [Fact]
+        public void drop_down_choices_and_the_port_search_reach_the_settings_and_names_set_by_code_show()
+        {
+            var settings = garlavex.Properties.Settings.Default;
+            string folder = System.IO.Path.GetTempPath().TrimEnd('/');
+            settings.general_logging_folder = folder;
+            try
+            {
+                ui.Run(() =>
+                {
+                    using (var dialog = new communication_configuration_Form())
+                    {
+                        dialog.Show();
+                        var name = ui.Get<ComboBox>(dialog, "nmea_port_name_comboBox");
+                        name.SelectedIndex = name.Items.IndexOf(serial_tests.NmeaPort);
+                        ui.Get<ComboBox>(dialog, "nmea_port_speed_comboBox").SelectedItem = "9600";
+                        Assert.Equal(serial_tests.NmeaPort, settings.nmea_serial_port_name);
+                        Assert.Equal("9600", settings.nmea_serial_port_speed);
+
+                        // The port search's result goes through the boxes.
+                        var result = new serial_port_auto_search_result(serial_tests.DebugPort, 115200);
+                        ui.Dialogs(() => ui.Call(dialog, "nmea_port_auto_config_backgroundWorker_RunWorkerCompleted",
+                            null, new System.ComponentModel.RunWorkerCompletedEventArgs(result, null, false)));
+                        Assert.Equal(serial_tests.DebugPort, settings.nmea_serial_port_name);
+                        Assert.Equal("115200", settings.nmea_serial_port_speed);
+                    }
+
+                    // The common folder sets the file names, which show while the dialog is open.
+                    using (var dialog = new logging_configuration_Form())
+                    {
+                        dialog.Show();
+                        ui.Get<CheckBox>(dialog, "general_logging_folder_checkBox").Checked = true;
+                        Assert.Equal(folder + "/nmea.log", ui.Get<Label>(dialog, "nmea_log_file_name_label").Text);
+                    }
+                });
+            }
+            finally
+            {
+                settings.Reset();
+            }
+        }
+
         [Fact]
         public void tooltips_tray_icon_command_errors_about_and_exit()
         {

@@ -123,6 +123,7 @@ namespace garlavex
 		public communication_configuration_Form(garlavex.communication_configuration_Form.ShowingTab showing_tab = garlavex.communication_configuration_Form.ShowingTab.nmea_port)
 		{
 			this.InitializeComponent();
+			general.FollowBindingsOnMono(this);
 			this.Init();
 			if (showing_tab == garlavex.communication_configuration_Form.ShowingTab.debug_port)
 			{

@@ -10,6 +10,7 @@ namespace garlavex {
 
 		public deviations_measurement_Form() {
 			InitializeComponent();
+			general.FollowBindingsOnMono(this);
 			Init();
 		}
 

@@ -16,6 +16,7 @@ namespace garlavex
         public fast_firmware_upgrade_Form()
         {
             InitializeComponent();
+            general.FollowBindingsOnMono(this);
             // Init runs after InitializeComponent because it overwrites texts and tooltips on
             // controls that the designer creates.
             Init();

@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.IO.Ports;
 using System.Net;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace garlavex
 {
@@ -65,6 +67,47 @@ namespace garlavex
         }
 
         const int DataReceivedPollPeriod_ms = 20;
+
+        /// <summary>
+        /// Mono's Binding neither writes a drop-down list's Text when its selection changes (it waits for TextChanged,
+        /// which that ComboBox does not raise) nor follows the data source's PropertyChanged. There each binding of
+        /// the control and of the controls inside it gets both, as on .NET Framework; on .NET Framework this does
+        /// nothing. Called right after InitializeComponent of a window whose bound settings Mono leaves behind.
+        /// </summary>
+        public static void FollowBindingsOnMono(Control control)
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                return;
+            }
+
+            foreach (Binding binding in control.DataBindings)
+            {
+                var bound = binding;
+                // SelectedValueChanged comes before SelectedIndexChanged, so the form's own handlers read the new value.
+                if (control is ComboBox && bound.PropertyName == "Text")
+                {
+                    ((ComboBox)control).SelectedValueChanged += (s, e) => bound.WriteValue();
+                }
+                var source = bound.DataSource as INotifyPropertyChanged;
+                if (source != null)
+                {
+                    PropertyChangedEventHandler changed = (s, e) =>
+                    {
+                        if (e.PropertyName == bound.BindingMemberInfo.BindingField)
+                        {
+                            bound.ReadValue();
+                        }
+                    };
+                    source.PropertyChanged += changed;
+                    control.Disposed += (s, e) => source.PropertyChanged -= changed;
+                }
+            }
+            foreach (Control child in control.Controls)
+            {
+                FollowBindingsOnMono(child);
+            }
+        }
 
         // parse string with ip address or hostname and converts to ip
         public static IPAddress GetIPAddress(string address)

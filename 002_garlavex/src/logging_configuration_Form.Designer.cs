@@ -12,6 +12,7 @@ namespace garlavex {
         /// </summary>
         public logging_configuration_Form() {
             InitializeComponent();
+            general.FollowBindingsOnMono(this);
 
             LoadLocale();
             LoadPopup();

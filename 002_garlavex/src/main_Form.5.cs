@@ -98,6 +98,7 @@ namespace garlavex
 			Application.EnableVisualStyles();
 			
 			InitializeComponent();
+			general.FollowBindingsOnMono(this);
 			Init();
 			nmea.checksum.Calculate("PSTMSAVEPAROK");
 			nmea.checksum.Calculate("$PSTMSAVEPAROK*");

@@ -8,7 +8,7 @@ namespace garlavex
 	/// <summary>
 	/// Dialog for two timing settings. The spin boxes are bound to Properties.Settings.Default with
 	/// OnPropertyChanged, so every change reaches the settings at once. OK saves them, and closing
-	/// reloads them.
+	/// otherwise reloads them.
 	/// </summary>
 	public class timings_configuration_Form : Form
 	{
@@ -90,9 +90,10 @@ namespace garlavex
 		private void
 		timings_configuration_Form_FormClosed(object sender, FormClosedEventArgs e)
 		{
-			// Runs on every close, including after OK. After Save it reloads the saved values;
-			// after Cancel it drops the edits the bindings pushed in.
-			Properties.Settings.Default.Reload();
+			// After Cancel it drops the edits the bindings pushed in. After OK it is skipped: the
+			// values are kept for Save, which under Mono runs after the close events.
+			if (DialogResult != DialogResult.OK)
+				Properties.Settings.Default.Reload();
 		}
 		#endregion
 
