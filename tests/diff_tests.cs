@@ -156,6 +156,40 @@ namespace tests
         }
 
         [Fact]
+        public void ntrip_client_switched_off_stays_off_while_the_caster_serves()
+        {
+            int port = FreePort();
+            var caster = Caster(port);
+            UseCorrections(true, port);
+            serial_tests.UseReceiver();
+            try
+            {
+                ui.Run(() =>
+                {
+                    using (var form = ui.MainForm())
+                    {
+                        ui.Click(form, "start_button_Click");
+                        ui.Click(form, "rtcm_transport_on_button_Click");
+                        var active = ui.Get<Label>(form, "rtcm_sc_104_data_active_value_label");
+                        serial_tests.Pump(() => active.Text == locale.Instance().yes, 5);
+                        Assert.Equal(locale.Instance().yes, active.Text);
+
+                        // Past the reconnect delay, nothing has come in since Выключить.
+                        ui.Click(form, "rtcm_transport_off_button_Click");
+                        serial_tests.Pump(() => false, 9);
+                        Assert.Equal(locale.Instance().no, active.Text);
+                        ui.Click(form, "stop_button_Click");
+                    }
+                });
+            }
+            finally
+            {
+                Stop(caster);
+                garlavex.Properties.Settings.Default.Reset();
+            }
+        }
+
+        [Fact]
         public void diff_tab_source_indicator_and_rtcm_from_a_serial_source()
         {
             string rtcm_log = UseCorrections(false, 0);

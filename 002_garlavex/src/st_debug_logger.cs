@@ -203,8 +203,12 @@ namespace garlavex
             }
             catch
             {
-                CloseNTRIPServerConnection();
-                reconnect_timer.Start();
+                // A read that StopRTCM ended, by closing the connection, is not reopened.
+                if (iar.AsyncState == rtcm_net_connection)
+                {
+                    CloseNTRIPServerConnection();
+                    reconnect_timer.Start();
+                }
             }
         }
         public void Stop()
@@ -409,9 +413,11 @@ namespace garlavex
         }
         private void CloseNTRIPServerConnection()
         {
-            try { rtcm_net_connection.Close(); }
-            catch { }
+            // Cleared before the close, so the read that the close ends sees it already gone.
+            var connection = rtcm_net_connection;
             rtcm_net_connection = null;
+            try { connection.Close(); }
+            catch { }
         }
         private void CheckRTCMLogFileConfig()
         {
