@@ -142,10 +142,27 @@ namespace tests
             }
         }
 
+        static bool Lines(RichTextBox box, string text)
+        {
+            // Below enough lines for the scroll bar, which narrows the lines, as the received stream does.
+            box.Text = new string('\n', 20) + text;
+            try
+            {
+                return box.Lines != null;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return false;
+            }
+        }
+
         [Fact]
-        public void console_command_reaches_the_receiver_and_its_reply_and_history_are_kept()
+        public void console_commands_reach_the_receiver_and_their_replies_are_shown_logged_and_kept_in_history()
         {
             UseReceiver();
+            string log = Path.GetTempFileName();
+            garlavex.Properties.Settings.Default.is_use_commands_console_logging = true;
+            garlavex.Properties.Settings.Default.commands_console_log_file_name = log;
             try
             {
                 ui.Run(() =>
@@ -153,15 +170,29 @@ namespace tests
                     using (var console = new commands_console_Form())
                     {
                         console.Show();
-                        ui.Get<ComboBox>(console, "command_comboBox").Text = "$PSTMGETPAR,1500";
-                        ui.Click(console, "send_button_Click");
+                        // The box narrowed until the version's line just fits, as a user may size the window:
+                        // Mono's RichTextBox.Lines throws while the box holds such a line ending in CR LF.
                         var response = ui.Get<RichTextBox>(console, "response_richTextBox");
-                        Pump(() => response.Text.Contains("$PSTMSETPAR,1500,"));
+                        for (; response.Width > 100 && Lines(response, "$PSTMVER,GNSSLIB_8.4.18.25_ARM*4B\r\n"); response.Width--) { }
+                        response.Clear();
+                        foreach (var command in new[] { "$PSTMGETPAR,1500", "$PSTMGETSWVER" })
+                        {
+                            ui.Get<ComboBox>(console, "command_comboBox").Text = command;
+                            ui.Click(console, "send_button_Click");
+                        }
+                        Pump(() => response.Text.Contains("$PSTMSETPAR,1500,") && response.Text.Contains("$PSTMVER,"));
                         Assert.Contains("$PSTMSETPAR,1500,", response.Text);
-                        Assert.Equal("$PSTMGETPAR,1500", ui.Get<ComboBox>(console, "command_comboBox").Items[0]);
+                        Assert.Contains("$PSTMVER,", response.Text);
+                        Assert.Equal("$PSTMGETSWVER", ui.Get<ComboBox>(console, "command_comboBox").Items[0]);
                         ui.Click(console, "stop_button_Click");
+                        console.CloseConnections();
                     }
                 });
+                // The replies reach the log only as what was read.
+                string logged = File.ReadAllText(log);
+                Assert.Contains("read: ", logged);
+                Assert.Contains("$PSTMSETPAR,1500,", logged);
+                Assert.Contains("$PSTMVER,", logged);
             }
             finally
             {

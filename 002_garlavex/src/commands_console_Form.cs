@@ -361,17 +361,20 @@ namespace garlavex
                     //добавить принятый текст в строку
                     response_richTextBox.AppendText(text);
 
+                    // The lines of Text: Mono's Lines throws on a wrapped line that ends in CR LF. On
+                    // .NET Framework a RichTextBox's Text holds LF alone, which Lines splits the same way.
+                    string[] lines = response_richTextBox.Text.Split('\n');
                     //проверить число строк в контроле
-                    if (response_richTextBox.Lines.Length > MaxVisibleMessagesNumber)
+                    if (lines.Length > MaxVisibleMessagesNumber)
                     {
                         // Each dropped line is counted with one extra character for its line
                         // break. Example: with 1003 lines, the first 3 lines are removed, so 1000
                         // stay.
                         int len = 0;
                         //подсчитать размер лишних строк в контроле
-                        for (int i = 0; i < response_richTextBox.Lines.Length - MaxVisibleMessagesNumber; i++)
+                        for (int i = 0; i < lines.Length - MaxVisibleMessagesNumber; i++)
                         {
-                            len += response_richTextBox.Lines[i].Length + 1;
+                            len += lines[i].Length + 1;
                         }
 
                         response_richTextBox.Text = response_richTextBox.Text.Remove(0, len);
