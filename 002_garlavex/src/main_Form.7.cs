@@ -72,7 +72,6 @@ namespace garlavex
 					ShowSNR((int)SatelliteType.glonass, glonass_snr);
 					ShowSNR((int)SatelliteType.gps, gps_snr);
 					ShowSNR((int)SatelliteType.galileo, galileo_snr);
-					main_chart.Invalidate();
 				}
 			}
 			catch { }

@@ -1,7 +1,8 @@
 // Stand-in for the chart renderer (System.Windows.Forms.DataVisualization.Charting), whose Mono build throws
 // NotImplementedException. It keeps what the program sets and adds (areas, axes, series, points) so that the
 // program runs and its results can be read back, and draws each series plainly inside its area's axis range:
-// markers for point and polar charts, columns, or a line. Only the members the program uses are here.
+// markers for point and polar charts, columns, or a line. As the renderer does, it repaints when its points change
+// (added, removed, cleared, or a value, colour or label set). Only the members the program uses are here.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -25,10 +26,18 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public class NamedCollection<T> : Collection<T>
     {
         readonly Func<T, string> name_of;
+        readonly Action<T> added;
 
-        internal NamedCollection(Func<T, string> name_of)
+        internal NamedCollection(Func<T, string> name_of, Action<T> added = null)
         {
             this.name_of = name_of;
+            this.added = added;
+        }
+
+        protected override void InsertItem(int index, T item)
+        {
+            base.InsertItem(index, item);
+            if (added != null) added(item);
         }
 
         public T this[string name]
@@ -104,30 +113,97 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class DataPoint
     {
-        public double XValue { get; set; }
-        public double[] YValues { get; set; } = new double[1];
-        public string Label { get; set; } = "";
-        public string AxisLabel { get; set; } = "";
-        public Color Color { get; set; } = Color.Empty;
-        public Color MarkerColor { get; set; } = Color.Empty;
-        public Color MarkerBorderColor { get; set; } = Color.Empty;
-        public Font Font { get; set; }
+        double x_value;
+        string label = "";
+        string axis_label = "";
+        Color color = Color.Empty;
+        Color marker_color = Color.Empty;
+        Color marker_border_color = Color.Empty;
+        Font font;
+        internal DataPointCollection owner;
+
+        public double XValue { get { return x_value; } set { x_value = value; Changed(); } }
+        public DataPointValues YValues { get; }
+        public string Label { get { return label; } set { label = value; Changed(); } }
+        public string AxisLabel { get { return axis_label; } set { axis_label = value; Changed(); } }
+        public Color Color { get { return color; } set { color = value; Changed(); } }
+        public Color MarkerColor { get { return marker_color; } set { marker_color = value; Changed(); } }
+        public Color MarkerBorderColor { get { return marker_border_color; } set { marker_border_color = value; Changed(); } }
+        public Font Font { get { return font; } set { font = value; Changed(); } }
 
         public DataPoint()
         {
+            YValues = new DataPointValues(this);
         }
 
-        public DataPoint(double x, double y)
+        public DataPoint(double x, double y) : this()
         {
             XValue = x;
             YValues[0] = y;
         }
+
+        /// <summary>
+        /// A change of the point repaints the chart that shows it.
+        /// </summary>
+        internal void Changed()
+        {
+            if (owner != null) owner.Changed();
+        }
     }
 
+    /// <summary>
+    /// A point's Y values, read and set by index; setting one repaints the chart.
+    /// </summary>
+    public class DataPointValues
+    {
+        readonly double[] values = new double[1];
+        readonly DataPoint point;
+
+        internal DataPointValues(DataPoint point)
+        {
+            this.point = point;
+        }
+
+        public double this[int index]
+        {
+            get { return values[index]; }
+            set { values[index] = value; point.Changed(); }
+        }
+    }
+
+    /// <summary>
+    /// Adding, removing or clearing points repaints the chart that holds the series.
+    /// </summary>
     public class DataPointCollection : Collection<DataPoint>
     {
+        internal Chart chart;
+
         internal DataPointCollection()
         {
+        }
+
+        internal void Changed()
+        {
+            if (chart != null) chart.Invalidate();
+        }
+
+        protected override void InsertItem(int index, DataPoint item)
+        {
+            item.owner = this;
+            base.InsertItem(index, item);
+            Changed();
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            base.RemoveItem(index);
+            Changed();
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            Changed();
         }
 
         /// <summary>
@@ -178,11 +254,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
     public class Chart : Control, ISupportInitialize
     {
         public NamedCollection<ChartArea> ChartAreas { get; } = new NamedCollection<ChartArea>(a => a.Name);
-        public NamedCollection<Series> Series { get; } = new NamedCollection<Series>(s => s.Name);
+        public NamedCollection<Series> Series { get; }
         public NamedCollection<Legend> Legends { get; } = new NamedCollection<Legend>(l => l.Name);
 
         public Chart()
         {
+            // A series' points repaint the chart that it is added to.
+            Series = new NamedCollection<Series>(s => s.Name, s => { s.Points.chart = this; Invalidate(); });
             DoubleBuffered = true;
             BackColor = Color.White;
         }
