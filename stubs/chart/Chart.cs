@@ -2,7 +2,8 @@
 // NotImplementedException. It keeps what the program sets and adds (areas, axes, series, points) so that the
 // program runs and its results can be read back, and draws each series plainly inside its area's axis range:
 // markers for point and polar charts, columns, or a line. As the renderer does, it repaints when its points change
-// (added, removed, cleared, or a value, colour or label set). Only the members the program uses are here.
+// (added, removed, cleared, or a value, colour or label set) and when an axis' range, interval or crossing is set.
+// Only the members the program uses are here.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -75,12 +76,21 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public int Angle { get; set; }
     }
 
+    /// <summary>
+    /// An area's axis; setting its range, interval or crossing repaints the chart that holds the area.
+    /// </summary>
     public class Axis
     {
-        public double Minimum { get; set; } = double.NaN;
-        public double Maximum { get; set; } = double.NaN;
-        public double Interval { get; set; }
-        public double Crossing { get; set; } = double.NaN;
+        double minimum = double.NaN;
+        double maximum = double.NaN;
+        double interval;
+        double crossing = double.NaN;
+        internal Chart chart;
+
+        public double Minimum { get { return minimum; } set { minimum = value; Changed(); } }
+        public double Maximum { get { return maximum; } set { maximum = value; Changed(); } }
+        public double Interval { get { return interval; } set { interval = value; Changed(); } }
+        public double Crossing { get { return crossing; } set { crossing = value; Changed(); } }
         public DateTimeIntervalType IntervalType { get; set; }
         public DateTimeIntervalType IntervalOffsetType { get; set; }
         public Grid MajorGrid { get; } = new Grid();
@@ -93,6 +103,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public LabelAutoFitStyles LabelAutoFitStyle { get; set; }
         public ChartDashStyle LineDashStyle { get; set; } = ChartDashStyle.Solid;
         public string Title { get; set; } = "";
+
+        void Changed()
+        {
+            if (chart != null) chart.Invalidate();
+        }
     }
 
     public class ChartArea
@@ -253,7 +268,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class Chart : Control, ISupportInitialize
     {
-        public NamedCollection<ChartArea> ChartAreas { get; } = new NamedCollection<ChartArea>(a => a.Name);
+        public NamedCollection<ChartArea> ChartAreas { get; }
         public NamedCollection<Series> Series { get; }
         public NamedCollection<Legend> Legends { get; } = new NamedCollection<Legend>(l => l.Name);
 
@@ -261,6 +276,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             // A series' points repaint the chart that it is added to.
             Series = new NamedCollection<Series>(s => s.Name, s => { s.Points.chart = this; Invalidate(); });
+            // So do the axes of an area added to it.
+            ChartAreas = new NamedCollection<ChartArea>(a => a.Name, a => { a.AxisX.chart = a.AxisY.chart = this; Invalidate(); });
             DoubleBuffered = true;
             BackColor = Color.White;
         }
