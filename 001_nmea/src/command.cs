@@ -30,10 +30,9 @@ namespace nmea
 
             try
             {
-                // When Command is empty the search falls back to the prefix; otherwise the
-                // caller's current_command is used and may be null, which ends in the swallowed
-                // exception.
-                string curr_command = string.IsNullOrEmpty(Command) ? command_prefix + Command : current_command;
+                // When the caller gives no current_command the search uses Command; otherwise the
+                // caller's current_command is used.
+                string curr_command = string.IsNullOrEmpty(current_command) ? Command : current_command;
 
                 int body_start = 0;
                 int body_end = 0;
