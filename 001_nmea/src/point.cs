@@ -79,11 +79,10 @@ namespace nmea
             double sin_lon_diff = Math.Sin(lon_diff);
             double cos_lon_diff = Math.Cos(lon_diff);
 
-            // Atan of the ratio, not Atan2: when the denominator is negative (an angle over 90°)
-            // the result turns negative or wrong, so this holds only for points less than a
-            // quarter circle apart.
-            return Math.Atan(Math.Sqrt(Math.Pow(cos_p2_lat * sin_lon_diff, 2.0) +
-                                       Math.Pow(cos_p1_lat * sin_p2_lat - sin_p1_lat * cos_p2_lat * cos_lon_diff, 2.0)) /
+            // Atan2 of the two terms, so the angle stays correct when the denominator is
+            // negative (an angle over 90°).
+            return Math.Atan2(Math.Sqrt(Math.Pow(cos_p2_lat * sin_lon_diff, 2.0) +
+                                       Math.Pow(cos_p1_lat * sin_p2_lat - sin_p1_lat * cos_p2_lat * cos_lon_diff, 2.0)),
                                         (sin_p1_lat * sin_p2_lat + cos_p1_lat * cos_p2_lat * cos_lon_diff)) * EarthRadius_meters;
         }
     }
