@@ -21,9 +21,8 @@ namespace nmea
         //
         public pps_if_elevation_mask_cmd(int _elevation_mask) : base(10)
         {
-            // This check reads the field before it is assigned, so the field is still 0 at this
-            // point.
-            if( elevation_mask < 0 || elevation_mask > 90 )
+            // This check reads the parameter before the field is assigned.
+            if( _elevation_mask < 0 || _elevation_mask > 90 )
                 throw new System.Exception("PPS_IF_ELEVATION_MASK_CMD invlid elevation mask!");
 
             elevation_mask = _elevation_mask;
