@@ -53,7 +53,7 @@ namespace nmea
                         (is_position_hold_enabled ? "1" : "0" ) + "," +
                         position_hold_latitude.value_str + "," + position_hold_latitude.direction + "," +
                         position_hold_longitude.value_str + "," + position_hold_longitude.direction + "," +
-                        position_hold_altitude.ToString()
+                        position_hold_altitude.ToString(CultureInfo.InvariantCulture)
                         );
         }
 
