@@ -50,15 +50,15 @@ namespace nmea
                         else
                         {
                             // Without a checksum the line is split by hand. Fields 3 and 4 are
-                            // joined and parsed as MMddyyyyhhmmss. Note that hh is 12-hour format,
-                            // so an hour of 13 or above fails and the catch leaves res null.
+                            // joined and parsed as MMddyyyyHHmmss. Note that HH is 24-hour format,
+                            // so an hour of 13 or above is accepted.
                             string[] version_body_fileds = response_str.Substring(pstmver_pos + 1, end_line_pos - (pstmver_pos + 1))
                             .Split(",".ToCharArray());
 
                             res = new st_command_software_version(
                                 version_body_fileds[1],
                                 version_body_fileds.Length > 2 ? version_body_fileds[2] : "",
-                                version_body_fileds.Length > 4 ? DateTime.ParseExact(version_body_fileds[3] + version_body_fileds[4], "MMddyyyyhhmmss",
+                                version_body_fileds.Length > 4 ? DateTime.ParseExact(version_body_fileds[3] + version_body_fileds[4], "MMddyyyyHHmmss",
                                     CultureInfo.InvariantCulture) : DateTime.MinValue);
                         }
                     }
