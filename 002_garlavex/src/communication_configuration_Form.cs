@@ -387,7 +387,7 @@ namespace garlavex
 
 		/// <summary>
 		/// Selecting the file source also re-reads the stored file to rebuild the position ranges.
-		/// A failure to read it propagates to the caller.
+		/// A file that cannot be read leaves the position ranges as they were.
 		/// </summary>
 		private void EnableFile()
 		{
@@ -396,7 +396,13 @@ namespace garlavex
 				garlavex.Properties.Settings.Default.data_source_type = "file";
 				this.serial_port_groupBox.Enabled = false;
 				this.file_groupBox.Enabled = true;
-				this.CheckDataSourceFile();
+				try
+				{
+					this.CheckDataSourceFile();
+				}
+				catch
+				{
+				}
 			}
 		}
 
@@ -589,7 +595,7 @@ namespace garlavex
 			{
 				// This repeats the RMC count from LoadDataSourceFile for the file named in the
 				// saved settings. It runs from Init through EnableFile, so a missing file throws
-				// here and Init's catch swallows the rest of the setup.
+				// here and EnableFile skips only the file range setup.
 				int num = new List<string>(System.IO.File.ReadAllLines(garlavex.Properties.Settings.Default.data_source_file_name)).Count((string line) => line.Contains("RMC"));
 				this.file_position_track_step = (double)num / (double)garlavex.Properties.Settings.Default.data_source_file_track_max;
 				this.file_start_position_numericUpDown.Maximum = num;
