@@ -346,16 +346,23 @@ namespace garlavex
             {
                 state = WorkState.send_flasher_identifier;
                 ReadToBuffer();
-                if(inputBuffer.Count >= sizeof(uint))
+                var bytes = inputBuffer.ToArray();
+                // The sync word may follow other bytes, so every offset is compared,
+                // little-endian as BitConverter gives on Windows.
+                for (int i = 0; i + sizeof(uint) <= bytes.Length; i++)
                 {
-                    // Only the first four buffered bytes are compared, little-endian as
-                    // BitConverter gives on Windows.
-                    if(TESEO2_FLASHER_SYNC == BitConverter.ToUInt32(inputBuffer.ToArray(), 0))
+                    if(TESEO2_FLASHER_SYNC == BitConverter.ToUInt32(bytes, i))
                     {
                         IncrementPercent();
                         state = WorkState.send_start_communication;
                         WriteLog("found: TESEO2_FLASHER_SYNC");
+                        break;
                     }
+                }
+                if (state == WorkState.send_flasher_identifier && inputBuffer.Count >= sizeof(uint))
+                {
+                    // Keep only the bytes that may begin a sync word for the next try.
+                    inputBuffer.RemoveRange(0, inputBuffer.Count - (sizeof(uint) - 1));
                 }
             }
         }
@@ -393,7 +400,7 @@ namespace garlavex
             // baudrate
             byte baudrate = 1;  // 115200
             // Speeds outside this list keep code 1.
-            switch(inputData.serial_port_baudrate)
+            switch(inputData.new_serial_port_baudrate)
             {
                 case 57600:
                     baudrate = 0;
