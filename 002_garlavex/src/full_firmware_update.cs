@@ -35,9 +35,9 @@ namespace garlavex
         public full_firmware_update(firmware_update_input_data input_data)
             : base(input_data, "full_firmware_update.log")
         {
-            // Four fixed acknowledged steps plus one per page, rounding the last partial page up.
-            // For example, 40000 bytes at 16384 per page gives 4 + 2 + 1 = 7.
-            total_step_number = 4 + firmware.Length / full_firmware_update.FlasherPageSize + (firmware.Length % full_firmware_update.FlasherPageSize > 0 ? 1 : 0);
+            // Five fixed acknowledged steps plus one per page, rounding the last partial page up.
+            // For example, 40000 bytes at 16384 per page gives 5 + 2 + 1 = 8.
+            total_step_number = 5 + firmware.Length / full_firmware_update.FlasherPageSize + (firmware.Length % full_firmware_update.FlasherPageSize > 0 ? 1 : 0);
         }
 
         public override void Dispose()
