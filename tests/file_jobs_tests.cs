@@ -84,11 +84,13 @@ namespace tests
                     }
                 });
 
-                string kml = File.ReadAllText(Path.Combine(folder, "obroria_track.kml"));
+                // The track lies where the link in the working folder points.
+                string link = File.ReadAllText(Path.Combine(folder, "obroria_link.kml"));
+                Assert.Contains("<refreshInterval>1</refreshInterval>", link);
+                string kml = File.ReadAllText(System.Text.RegularExpressions.Regex.Match(link, "<href>(.*)</href>").Groups[1].Value);
                 Assert.Contains("37.61666", kml);
                 Assert.Contains("<color>FF0000FF</color>", kml);
                 Assert.Contains("<width>2</width>", kml);
-                Assert.Contains("<refreshInterval>1</refreshInterval>", File.ReadAllText(Path.Combine(folder, "obroria_link.kml")));
             }
             finally
             {

@@ -152,7 +152,7 @@ namespace garlavex
             // This builds the first LineString and points coordinates_xml at it.
             MakeTrackRecord();
 
-            document.Save(MainFileName);
+            document.Save(Application.StartupPath + "\\" + MainFileName);
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace garlavex
                 longitude_xml.InnerText = point.longitude.Degree.ToString(CultureInfo.InvariantCulture);
                 // The whole file is saved after every stored point so that the next refresh in
                 // Google Earth shows it.
-                document.Save(MainFileName);
+                document.Save(Application.StartupPath + "\\" + MainFileName);
             }
             catch { }
         }
@@ -258,7 +258,7 @@ namespace garlavex
                 {
                     track.Add(new List<point>());
                     MakeTrackRecord();
-                    document.Save(MainFileName);
+                    document.Save(Application.StartupPath + "\\" + MainFileName);
                 }                
             }
             catch { }
