@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Web;
 using nmea;
 using System.Threading.Tasks;
+using System.Globalization;
 
 namespace garlavex
 {
@@ -348,12 +349,12 @@ namespace garlavex
             {
                 // The value is sent as four comma-separated decimals in the fixed order pdop,
                 // vdop, hdop, gdop. For example, 2, 3, 4 and 5 give "2,3,4,5". Decimal.ToString
-                // uses the current culture, so a locale with comma decimals would put extra commas
-                // in a fractional value such as 2,5.
-                string s = default_pdop_2d_numericUpDown.Value.ToString() + "," +
-                    default_vdop_2d_numericUpDown.Value.ToString() + "," +
-                    default_hdop_2d_numericUpDown.Value.ToString() + "," +
-                    default_gdop_2d_numericUpDown.Value.ToString();
+                // uses the invariant culture, so a fractional value such as 2.5 never adds extra
+                // commas.
+                string s = default_pdop_2d_numericUpDown.Value.ToString(CultureInfo.InvariantCulture) + "," +
+                    default_vdop_2d_numericUpDown.Value.ToString(CultureInfo.InvariantCulture) + "," +
+                    default_hdop_2d_numericUpDown.Value.ToString(CultureInfo.InvariantCulture) + "," +
+                    default_gdop_2d_numericUpDown.Value.ToString(CultureInfo.InvariantCulture);
                 // Parameter 400 holds the default 2D thresholds. The same layout is used for 401
                 // to 403 below.
                 SetParameter(400, s);
@@ -372,10 +373,10 @@ namespace garlavex
         {
             if (wrk != null)
             {
-                string s = default_pdop_3d_numericUpDown.Value.ToString() + "," +
-                    default_vdop_3d_numericUpDown.Value.ToString() + "," +
-                    default_hdop_3d_numericUpDown.Value.ToString() + "," +
-                    default_gdop_3d_numericUpDown.Value.ToString();
+                string s = default_pdop_3d_numericUpDown.Value.ToString(CultureInfo.InvariantCulture) + "," +
+                    default_vdop_3d_numericUpDown.Value.ToString(CultureInfo.InvariantCulture) + "," +
+                    default_hdop_3d_numericUpDown.Value.ToString(CultureInfo.InvariantCulture) + "," +
+                    default_gdop_3d_numericUpDown.Value.ToString(CultureInfo.InvariantCulture);
                 SetParameter(401, s);
                 wrk.SendCommand(new st_command_savepar());
             }
@@ -390,10 +391,10 @@ namespace garlavex
         {
             if (wrk != null)
             {
-                string s = startup_pdop_2d_numericUpDown.Value.ToString() + "," +
-                    startup_vdop_2d_numericUpDown.Value.ToString() + "," +
-                    startup_hdop_2d_numericUpDown.Value.ToString() + "," +
-                    startup_gdop_2d_numericUpDown.Value.ToString();
+                string s = startup_pdop_2d_numericUpDown.Value.ToString(CultureInfo.InvariantCulture) + "," +
+                    startup_vdop_2d_numericUpDown.Value.ToString(CultureInfo.InvariantCulture) + "," +
+                    startup_hdop_2d_numericUpDown.Value.ToString(CultureInfo.InvariantCulture) + "," +
+                    startup_gdop_2d_numericUpDown.Value.ToString(CultureInfo.InvariantCulture);
                 SetParameter(402, s);
                 wrk.SendCommand(new st_command_savepar());
             }
@@ -408,10 +409,10 @@ namespace garlavex
         {
             if (wrk != null)
             {
-                string s = startup_pdop_3d_numericUpDown.Value.ToString() + "," +
-                    startup_vdop_3d_numericUpDown.Value.ToString() + "," +
-                    startup_hdop_3d_numericUpDown.Value.ToString() + "," +
-                    startup_gdop_3d_numericUpDown.Value.ToString();
+                string s = startup_pdop_3d_numericUpDown.Value.ToString(CultureInfo.InvariantCulture) + "," +
+                    startup_vdop_3d_numericUpDown.Value.ToString(CultureInfo.InvariantCulture) + "," +
+                    startup_hdop_3d_numericUpDown.Value.ToString(CultureInfo.InvariantCulture) + "," +
+                    startup_gdop_3d_numericUpDown.Value.ToString(CultureInfo.InvariantCulture);
                 SetParameter(403, s);
                 wrk.SendCommand(new st_command_savepar());
             }
