@@ -9,7 +9,7 @@ namespace garlavex
         /// The backslash must come first, so the escapes added for the later symbols are not
         /// escaped again.
         /// </summary>
-        static readonly string[] regulars_to_replace = new string[] { @"\", @"$", @".", @"^", @"+", @"[", @"]", @"{", @"}", @"(", @")" };
+        static readonly string[] regulars_to_replace = new string[] { @"\", @"$", @".", @"^", @"+", @"[", @"]", @"{", @"}", @"(", @")", @"|" };
 
         public readonly string configuration_str;
 
