@@ -199,7 +199,7 @@ namespace garlavex
                 foreach (string row in response.ToString().Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     string[] fields = row.Split(new char[] { ';' });
-                    // A stream row must have at least 14 semicolon-separated fields. A shorter one
+                    // A stream row must have at least 11 semicolon-separated fields. A shorter one
                     // throws, and the list stays as filled up to that row.
                     if (fields[0] == StreamMarker)
                     {
@@ -209,8 +209,8 @@ namespace garlavex
                                                   fields[2] + "; " +
                                                   fields[3] + "; " +
                                                   fields[6] + "; " +
-                                                  fields[8] + "; " +
-                                                  fields[13]);
+                                                  fields[9] + "; " +
+                                                  fields[10]);
                     }
                 }
             }
