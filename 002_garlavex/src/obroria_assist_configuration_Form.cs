@@ -51,5 +51,13 @@ namespace garlavex
             // of the button's DialogResult when it is shown with ShowDialog.
             Properties.Settings.Default.Reload();
         }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            // Any close that did not go through Save reverts the bound settings; after Save this
+            // reloads the values just persisted.
+            Properties.Settings.Default.Reload();
+            base.OnFormClosing(e);
+        }
     }
 }
