@@ -136,9 +136,17 @@ namespace garlavex
             // asserted.
             port.DtrEnable = true;
             port.RtsEnable = true;
-            // Open can throw, for example on a busy port; the exception escapes Process and the
-            // search does not move to the next configuration.
-            port.Open();
+            // Open can throw, for example on a busy port; the search then moves to the next
+            // configuration.
+            try
+            {
+                port.Open();
+            }
+            catch (Exception)
+            {
+                this.state = WorkState.check_next_config;
+                return;
+            }
 
             CurrentConfig = new serial_port_auto_search_result(portName, speed);
 
