@@ -50,6 +50,7 @@ namespace garlavex
         /// </summary>
         private void time_to_fix_measurement_Form_FormClosed(object sender, FormClosedEventArgs e)
         {
+            StopWork();
             // Reload drops setting changes made since the last save, so values edited without
             // pressing Start are not kept.
             Properties.Settings.Default.Reload();
@@ -239,6 +240,7 @@ namespace garlavex
                     double minTime = measuremenTimeList[0].TotalSeconds;
                     double maxTime = 0;
                     double summa = 0;
+                    int inTimeCount = 0;
 
                     for (int i = 0; i < measuremenTimeList.Count; i++)
                     {
@@ -248,12 +250,13 @@ namespace garlavex
                             maxTime = Math.Max(maxTime, measuremenTimeList[i].TotalSeconds);
 
                             summa += measuremenTimeList[i].TotalSeconds;
+                            inTimeCount++;
                         }
                     }
 
-                    // The sum holds only in-time cycles, but the divisor is the total count. For
-                    // example, times of 30 and 40 seconds plus one timeout give 70 / 3 = 23.33.
-                    double avgTime = summa / measuremenTimeList.Count;
+                    // The sum and the divisor both count only in-time cycles. For
+                    // example, times of 30 and 40 seconds plus one timeout give 70 / 2 = 35.00.
+                    double avgTime = inTimeCount > 0 ? summa / inTimeCount : 0;
 
                     result_dataGridView.Rows.Add(locale.Instance().ttf_mesurement_result_min_time, minTime.ToString("0.00") + " " + locale.Instance().seconds);
                     result_dataGridView.Rows.Add(locale.Instance().ttf_mesurement_result_max_time, maxTime.ToString("0.00") + " " + locale.Instance().seconds);
