@@ -534,6 +534,10 @@ namespace garlavex
 									break;
 								}
 							}
+							else
+							{
+								break;
+							}
 						}
 					}
 				}
