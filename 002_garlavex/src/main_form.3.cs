@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Text;
 using System.Drawing;
 using System.Data;
+using System.Globalization;
 using System.Security.Cryptography;
 using System.Runtime.Serialization.Formatters.Binary;
 
@@ -784,12 +785,12 @@ namespace garlavex
             {
                 // Four comma-separated fields in the order PDOP, VDOP, HDOP, GDOP. If there are
                 // fewer fields, the exception is swallowed and the fields set before it keep their
-                // new values. decimal.Parse here uses the current culture.
+                // new values. decimal.Parse here uses the invariant culture, as the set buttons do.
                 string[] thresholds = param_val_str.Split(new char[] { ',' });
-                default_pdop_2d_numericUpDown.Value = decimal.Parse(thresholds[0]);
-                default_vdop_2d_numericUpDown.Value = decimal.Parse(thresholds[1]);
-                default_hdop_2d_numericUpDown.Value = decimal.Parse(thresholds[2]);
-                default_gdop_2d_numericUpDown.Value = decimal.Parse(thresholds[3]);
+                default_pdop_2d_numericUpDown.Value = decimal.Parse(thresholds[0], CultureInfo.InvariantCulture);
+                default_vdop_2d_numericUpDown.Value = decimal.Parse(thresholds[1], CultureInfo.InvariantCulture);
+                default_hdop_2d_numericUpDown.Value = decimal.Parse(thresholds[2], CultureInfo.InvariantCulture);
+                default_gdop_2d_numericUpDown.Value = decimal.Parse(thresholds[3], CultureInfo.InvariantCulture);
             }
             catch { }
         }
@@ -799,10 +800,10 @@ namespace garlavex
             try
             {
                 string[] thresholds = param_val_str.Split(new char[] { ',' });
-                default_pdop_3d_numericUpDown.Value = decimal.Parse(thresholds[0]);
-                default_vdop_3d_numericUpDown.Value = decimal.Parse(thresholds[1]);
-                default_hdop_3d_numericUpDown.Value = decimal.Parse(thresholds[2]);
-                default_gdop_3d_numericUpDown.Value = decimal.Parse(thresholds[3]);
+                default_pdop_3d_numericUpDown.Value = decimal.Parse(thresholds[0], CultureInfo.InvariantCulture);
+                default_vdop_3d_numericUpDown.Value = decimal.Parse(thresholds[1], CultureInfo.InvariantCulture);
+                default_hdop_3d_numericUpDown.Value = decimal.Parse(thresholds[2], CultureInfo.InvariantCulture);
+                default_gdop_3d_numericUpDown.Value = decimal.Parse(thresholds[3], CultureInfo.InvariantCulture);
             }
             catch { }
         }
@@ -812,10 +813,10 @@ namespace garlavex
             try
             {
                 string[] thresholds = param_val_str.Split(new char[] { ',' });
-                startup_pdop_2d_numericUpDown.Value = decimal.Parse(thresholds[0]);
-                startup_vdop_2d_numericUpDown.Value = decimal.Parse(thresholds[1]);
-                startup_hdop_2d_numericUpDown.Value = decimal.Parse(thresholds[2]);
-                startup_gdop_2d_numericUpDown.Value = decimal.Parse(thresholds[3]);
+                startup_pdop_2d_numericUpDown.Value = decimal.Parse(thresholds[0], CultureInfo.InvariantCulture);
+                startup_vdop_2d_numericUpDown.Value = decimal.Parse(thresholds[1], CultureInfo.InvariantCulture);
+                startup_hdop_2d_numericUpDown.Value = decimal.Parse(thresholds[2], CultureInfo.InvariantCulture);
+                startup_gdop_2d_numericUpDown.Value = decimal.Parse(thresholds[3], CultureInfo.InvariantCulture);
             }
             catch { }
         }
@@ -825,10 +826,10 @@ namespace garlavex
             try
             {
                 string[] thresholds = param_val_str.Split(new char[] { ',' });
-                startup_pdop_3d_numericUpDown.Value = decimal.Parse(thresholds[0]);
-                startup_vdop_3d_numericUpDown.Value = decimal.Parse(thresholds[1]);
-                startup_hdop_3d_numericUpDown.Value = decimal.Parse(thresholds[2]);
-                startup_gdop_3d_numericUpDown.Value = decimal.Parse(thresholds[3]);
+                startup_pdop_3d_numericUpDown.Value = decimal.Parse(thresholds[0], CultureInfo.InvariantCulture);
+                startup_vdop_3d_numericUpDown.Value = decimal.Parse(thresholds[1], CultureInfo.InvariantCulture);
+                startup_hdop_3d_numericUpDown.Value = decimal.Parse(thresholds[2], CultureInfo.InvariantCulture);
+                startup_gdop_3d_numericUpDown.Value = decimal.Parse(thresholds[3], CultureInfo.InvariantCulture);
             }
             catch { }
         }
