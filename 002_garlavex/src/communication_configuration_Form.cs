@@ -327,13 +327,14 @@ namespace garlavex
 		private void communication_configuration_Form_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
 			// When the port search is still running as the dialog closes, it is cancelled.
-			// Settings are then reloaded so that values the search or the bindings wrote to memory
-			// are discarded without saving.
+			// Settings are then reloaded on any close so that values the search or the bindings
+			// wrote to memory are discarded without saving; after Save this reloads the values
+			// just persisted.
 			if (this.nmea_port_auto_config_backgroundWorker.IsBusy)
 			{
 				this.nmea_port_auto_config_backgroundWorker.CancelAsync();
-				garlavex.Properties.Settings.Default.Reload();
 			}
+			garlavex.Properties.Settings.Default.Reload();
 		}
 
 		/// <summary>

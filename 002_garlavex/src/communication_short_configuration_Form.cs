@@ -157,6 +157,9 @@ namespace garlavex
             {
                 short_communication_backgroundWorker.CancelAsync();
             }
+            // Any close that did not go through Save reverts the bound settings; after Save this
+            // reloads the values just persisted.
+            Properties.Settings.Default.Reload();
         }
 
         /// <summary>

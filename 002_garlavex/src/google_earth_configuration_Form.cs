@@ -109,6 +109,14 @@ namespace garlavex
             Close();
         }
 
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            // Any close that did not go through Save reverts the bound settings; after Save this
+            // reloads the values just persisted.
+            Properties.Settings.Default.Reload();
+            base.OnFormClosing(e);
+        }
+
         /// <summary>
         /// Обработчик события "Выбран цвет трека"
         /// </summary>

@@ -221,6 +221,13 @@ namespace garlavex {
             global::garlavex.Properties.Settings.Default.Reload();
         }
 
+        protected override void OnFormClosing(System.Windows.Forms.FormClosingEventArgs e) {
+            // Any close that did not go through Save reverts the bound settings; after Save this
+            // reloads the values just persisted.
+            global::garlavex.Properties.Settings.Default.Reload();
+            base.OnFormClosing(e);
+        }
+
         private void logging_configuration_Form_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent) {
             System.Windows.Forms.Help.ShowHelp(this, global::garlavex.Properties.Settings.Default.help_file_name, System.Windows.Forms.HelpNavigator.KeywordIndex, "Лог файлы");
         }

@@ -73,5 +73,14 @@ namespace garlavex
             Properties.Settings.Default.Reload();
             Close();
         }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            // Any close that did not go through Save reverts the bound settings. After Save it is
+            // skipped: under Mono the close events run before Save's click handler.
+            if (DialogResult != DialogResult.OK)
+                Properties.Settings.Default.Reload();
+            base.OnFormClosing(e);
+        }
     }
 }

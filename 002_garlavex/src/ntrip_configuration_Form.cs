@@ -269,6 +269,13 @@ namespace garlavex
             // those unsaved edits. The button's DialogResult closes the form.
             Properties.Settings.Default.Reload();
         }
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            // Any close that did not go through Save reverts the bound settings; after Save this
+            // reloads the values just persisted.
+            Properties.Settings.Default.Reload();
+            base.OnFormClosing(e);
+        }
         /// <summary>
         /// Освободить все используемые ресурсы.
         /// </summary>
