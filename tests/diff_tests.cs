@@ -90,7 +90,7 @@ namespace tests
                         ui.Get<NumericUpDown>(dialog, "tcp_port_numericUpDown").Value = port;
                         ui.Click(dialog, "ask_server_button_Click");
                         var streams = ui.Get<ComboBox>(dialog, "source_comboBox");
-                        Assert.StartsWith("RTCM1; RTCM1; RTCM 3.2; GPS+GLO;", (string)Assert.Single(streams.Items.Cast<object>()));
+                        Assert.Equal("RTCM1; RTCM1; RTCM 3.2; GPS+GLO; 55.75; 37.62", (string)Assert.Single(streams.Items.Cast<object>()));
                         streams.SelectedIndex = 0;
                         ui.Get<TextBox>(dialog, "login_textBox").Text = "user";
                         ui.Get<TextBox>(dialog, "password_textBox").Text = "secret";

@@ -104,6 +104,7 @@ namespace tests
             Assert.IsType<full_firmware_update>(updater);
             Assert.Null(Run(updater));
             Assert.False(updater.IsWorking);
+            Assert.Equal(100, updater.OverAllPercent);
         }
 
         [Fact]

@@ -165,6 +165,15 @@ namespace tests
                         ui.Get<CheckBox>(dialog, "general_logging_folder_checkBox").Checked = true;
                         Assert.Equal(folder + "/nmea.log", ui.Get<Label>(dialog, "nmea_log_file_name_label").Text);
                     }
+
+                    // A data file that is gone still leaves the port lists filled.
+                    settings.data_source_type = "file";
+                    settings.data_source_file_name = folder + "/gone.nmea";
+                    using (var dialog = new communication_configuration_Form())
+                    {
+                        dialog.Show();
+                        Assert.Contains(serial_tests.NmeaPort, ui.Get<ComboBox>(dialog, "nmea_port_name_comboBox").Items.Cast<object>());
+                    }
                 });
             }
             finally

@@ -60,6 +60,8 @@ namespace tests
             Assert.Equal("GNSSLIB_8.4.9.1_ARM", without.library_version);
             Assert.Equal("GCC", without.compiler_type);
             Assert.Equal(new System.DateTime(2016, 3, 21, 10, 10, 10), without.comlpile_date_time);
+            var afternoon = (st_command_software_version)cmd.ParseDataResponse("$PSTMVER,GNSSLIB_8.4.9.1_ARM,GCC,03212016,151010" + System.Environment.NewLine);
+            Assert.Equal(15, afternoon.comlpile_date_time.Hour);
 
             Assert.Null(cmd.ParseDataResponse(Sentence("PSTMGETSWVERERROR")));
             Assert.True(cmd.is_error);
