@@ -88,6 +88,8 @@ namespace garlavex {
 		#endregion
 
 		private void deviations_measurement_Form_FormClosing(object sender, FormClosingEventArgs e) {
+			// A close from the title bar stops a running comparison as the close button does.
+			close_button_Click(sender, e);
 			// Reload discards setting changes made since the last Save. Only values saved by Start
 			// or by the start-point button survive closing.
 			Properties.Settings.Default.Reload();

@@ -244,6 +244,13 @@ namespace garlavex
             Stop();
         }
 
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            // A close from the title bar stops a running update as the close button does.
+            Stop();
+            base.OnFormClosing(e);
+        }
+
         /// <summary>
         /// Выполняется фоновая операция, определённая пользователем
         /// </summary>
