@@ -4,7 +4,7 @@
 It opens two pseudo-terminals, the receiver's NMEA port and its debug port, and links them under names that Mono's
 SerialPort.GetPortNames lists (default /dev/ttyUSB90 and /dev/ttyUSB91; the links are removed when it stops).
 - NMEA port: sends the sentences of an NMEA log file, one fix (an RMC group) per fix period, in a loop, and answers the
-  $PSTM commands the program sends with the replies that the command classes of 001_nmea parse. It keeps a table of
+  $PSTM commands the program sends with the replies that the command classes of nmea parse. It keeps a table of
   parameters per configuration block (1 current, 2 default, 3 stored): SETPAR writes it by the write mode (0 overwrite,
   1 OR, 2 AND NOT), SAVEPAR copies the current block to the stored one, RESTOREPAR brings back the defaults.
 - Debug port: writes a line of text for each command received, and counts (and prints) the bytes written to it (RTCM).
