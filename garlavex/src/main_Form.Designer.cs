@@ -1,1217 +1,1105 @@
 namespace garlavex
 {
-    using System.Windows.Forms.DataVisualization.Charting;
-
     public partial class main_Form : System.Windows.Forms.Form
     {
-        private void InitializeComponentPart2()
-        {
-            ChartArea chartArea1 = new ChartArea();
-            Legend legend1 = new Legend();
-            Series series1 = new Series();
-            Series series2 = new Series();
-            Series series3 = new Series();
-
-            data_direction_groupBox.Controls.Add(this.data_direction_nmea_label);
-            data_direction_groupBox.Location = new System.Drawing.Point(6, 6);
-            data_direction_groupBox.Name = "data_direction_groupBox";
-            data_direction_groupBox.Size = new System.Drawing.Size(340, 115);
-            data_direction_groupBox.TabIndex = 0;
-            data_direction_groupBox.TabStop = false;
-            data_direction_groupBox.Text = "Вывод информации:";
-            // 
-            // data_direction_set_button
-            // 
-            this.data_direction_set_button.Location = new System.Drawing.Point(259, 19);
-            this.data_direction_set_button.Name = "data_direction_set_button";
-            this.data_direction_set_button.Size = new System.Drawing.Size(75, 23);
-            this.data_direction_set_button.TabIndex = 7;
-            this.data_direction_set_button.Text = "Установить";
-            this.data_direction_set_button.UseVisualStyleBackColor = true;
-            this.data_direction_set_button.Click += new System.EventHandler(this.data_direction_set_button_Click);
-            // 
-            // data_direction_get_button
-            // 
-            this.data_direction_get_button.Location = new System.Drawing.Point(178, 19);
-            this.data_direction_get_button.Name = "data_direction_get_button";
-            this.data_direction_get_button.Size = new System.Drawing.Size(75, 23);
-            this.data_direction_get_button.TabIndex = 6;
-            this.data_direction_get_button.Text = "Запросить";
-            this.data_direction_get_button.UseVisualStyleBackColor = true;
-            this.data_direction_get_button.Click += new System.EventHandler(this.data_direction_get_button_Click);
-            // 
-            // data_direction_info_1_label
-            // 
-            this.data_direction_info_1_label.AutoSize = true;
-            this.data_direction_info_1_label.Location = new System.Drawing.Point(6, 96);
-            this.data_direction_info_1_label.Name = "data_direction_info_1_label";
-            this.data_direction_info_1_label.Size = new System.Drawing.Size(330, 13);
-            this.data_direction_info_1_label.TabIndex = 5;
-            this.data_direction_info_1_label.Text = "Вывод NMEA через USB доступен только на модулях ML8088S.";
-            // 
-            // data_direction_info_0_label
-            // 
-            this.data_direction_info_0_label.AutoSize = true;
-            this.data_direction_info_0_label.Location = new System.Drawing.Point(6, 83);
-            this.data_direction_info_0_label.Name = "data_direction_info_0_label";
-            this.data_direction_info_0_label.Size = new System.Drawing.Size(61, 13);
-            this.data_direction_info_0_label.TabIndex = 4;
-            this.data_direction_info_0_label.Text = "Внимание!";
-            // 
-            // data_direction_debug_comboBox
-            // 
-            this.data_direction_debug_comboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.data_direction_debug_comboBox.FormattingEnabled = true;
-            this.data_direction_debug_comboBox.Items.AddRange(new object[] {
-            "Выкл.",
-            "UART0",
-            "UART1"});
-            this.data_direction_debug_comboBox.Location = new System.Drawing.Point(54, 46);
-            this.data_direction_debug_comboBox.Name = "data_direction_debug_comboBox";
-            this.data_direction_debug_comboBox.Size = new System.Drawing.Size(65, 21);
-            this.data_direction_debug_comboBox.TabIndex = 3;
-            this.data_direction_debug_comboBox.SelectedIndexChanged += new System.EventHandler(this.data_direction_debug_comboBox_SelectedIndexChanged);
-            // 
-            // data_direction_debug_label
-            // 
-            this.data_direction_debug_label.AutoSize = true;
-            this.data_direction_debug_label.Location = new System.Drawing.Point(6, 49);
-            this.data_direction_debug_label.Name = "data_direction_debug_label";
-            this.data_direction_debug_label.Size = new System.Drawing.Size(42, 13);
-            this.data_direction_debug_label.TabIndex = 2;
-            this.data_direction_debug_label.Text = "Debug:";
-            // 
-            // data_direction_nmea_comboBox
-            // 
-            this.data_direction_nmea_comboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.data_direction_nmea_comboBox.FormattingEnabled = true;
-            this.data_direction_nmea_comboBox.Items.AddRange(new object[] {
-            "UART0",
-            "UART1",
-            "USB"});
-            this.data_direction_nmea_comboBox.Location = new System.Drawing.Point(54, 19);
-            this.data_direction_nmea_comboBox.Name = "data_direction_nmea_comboBox";
-            this.data_direction_nmea_comboBox.Size = new System.Drawing.Size(65, 21);
-            this.data_direction_nmea_comboBox.TabIndex = 1;
-            this.data_direction_nmea_comboBox.SelectedIndexChanged += new System.EventHandler(this.data_direction_nmea_comboBox_SelectedIndexChanged);
-            // 
-            // data_direction_nmea_label
-            // 
-            this.data_direction_nmea_label.AutoSize = true;
-            this.data_direction_nmea_label.Location = new System.Drawing.Point(6, 22);
-            this.data_direction_nmea_label.Name = "data_direction_nmea_label";
-            this.data_direction_nmea_label.Size = new System.Drawing.Size(41, 13);
-            this.data_direction_nmea_label.TabIndex = 0;
-            this.data_direction_nmea_label.Text = "NMEA:";
-            // 
-            // nmea_speed_config_groupBox
-            // 
-            this.nmea_speed_config_groupBox.Controls.Add(this.channel_bandwidth_value_label);
-            this.nmea_speed_config_groupBox.Controls.Add(this.channel_bandwidth_label);
-            this.nmea_speed_config_groupBox.Controls.Add(this.nmea_speed_comboBox);
-            this.nmea_speed_config_groupBox.Controls.Add(this.nmea_speed_label);
-            this.nmea_speed_config_groupBox.Controls.Add(this.nmea_speed_set_button);
-            this.nmea_speed_config_groupBox.Controls.Add(this.nmea_speed_get_button);
-            this.nmea_speed_config_groupBox.Location = new System.Drawing.Point(6, 127);
-            this.nmea_speed_config_groupBox.Name = "nmea_speed_config_groupBox";
-            this.nmea_speed_config_groupBox.Size = new System.Drawing.Size(340, 65);
-            this.nmea_speed_config_groupBox.TabIndex = 1;
-            this.nmea_speed_config_groupBox.TabStop = false;
-            this.nmea_speed_config_groupBox.Text = "Скорость обмена по порту NMEA:";
-            // 
-            // channel_bandwidth_value_label
-            // 
-            this.channel_bandwidth_value_label.AutoSize = true;
-            this.channel_bandwidth_value_label.Location = new System.Drawing.Point(108, 43);
-            this.channel_bandwidth_value_label.Name = "channel_bandwidth_value_label";
-            this.channel_bandwidth_value_label.Size = new System.Drawing.Size(10, 13);
-            this.channel_bandwidth_value_label.TabIndex = 5;
-            this.channel_bandwidth_value_label.Text = "-";
-            // 
-            // channel_bandwidth_label
-            // 
-            this.channel_bandwidth_label.AutoSize = true;
-            this.channel_bandwidth_label.Location = new System.Drawing.Point(6, 43);
-            this.channel_bandwidth_label.Name = "channel_bandwidth_label";
-            this.channel_bandwidth_label.Size = new System.Drawing.Size(96, 13);
-            this.channel_bandwidth_label.TabIndex = 4;
-            this.channel_bandwidth_label.Text = "Загрузка канала:";
-            // 
-            // nmea_speed_comboBox
-            // 
-            this.nmea_speed_comboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.nmea_speed_comboBox.FormattingEnabled = true;
-            this.nmea_speed_comboBox.Items.AddRange(new object[] {
-            "300",
-            "600",
-            "1200",
-            "2400",
-            "4800",
-            "9600",
-            "14400",
-            "19200",
-            "38400",
-            "57600",
-            "115200",
-            "230400",
-            "460800",
-            "921600"});
-            this.nmea_speed_comboBox.Location = new System.Drawing.Point(70, 19);
-            this.nmea_speed_comboBox.MaxDropDownItems = 10;
-            this.nmea_speed_comboBox.Name = "nmea_speed_comboBox";
-            this.nmea_speed_comboBox.Size = new System.Drawing.Size(70, 21);
-            this.nmea_speed_comboBox.TabIndex = 1;
-            this.nmea_speed_comboBox.SelectedIndexChanged += new System.EventHandler(this.nmea_speed_comboBox_SelectedIndexChanged);
-            // 
-            // nmea_speed_label
-            // 
-            this.nmea_speed_label.AutoSize = true;
-            this.nmea_speed_label.Location = new System.Drawing.Point(6, 22);
-            this.nmea_speed_label.Name = "nmea_speed_label";
-            this.nmea_speed_label.Size = new System.Drawing.Size(58, 13);
-            this.nmea_speed_label.TabIndex = 0;
-            this.nmea_speed_label.Text = "Скорость:";
-            // 
-            // nmea_speed_set_button
-            // 
-            this.nmea_speed_set_button.Location = new System.Drawing.Point(259, 17);
-            this.nmea_speed_set_button.Name = "nmea_speed_set_button";
-            this.nmea_speed_set_button.Size = new System.Drawing.Size(75, 23);
-            this.nmea_speed_set_button.TabIndex = 3;
-            this.nmea_speed_set_button.Text = "Установить";
-            this.nmea_speed_set_button.UseVisualStyleBackColor = true;
-            this.nmea_speed_set_button.Click += new System.EventHandler(this.nmea_speed_set_button_Click);
-            // 
-            // nmea_speed_get_button
-            // 
-            this.nmea_speed_get_button.Location = new System.Drawing.Point(178, 17);
-            this.nmea_speed_get_button.Name = "nmea_speed_get_button";
-            this.nmea_speed_get_button.Size = new System.Drawing.Size(75, 23);
-            this.nmea_speed_get_button.TabIndex = 2;
-            this.nmea_speed_get_button.Text = "Запросить";
-            this.nmea_speed_get_button.UseVisualStyleBackColor = true;
-            this.nmea_speed_get_button.Click += new System.EventHandler(this.nmea_speed_get_button_Click);
-            // 
-            // save_0_button
-            // 
-            this.save_0_button.Location = new System.Drawing.Point(589, 190);
-            this.save_0_button.Name = "save_0_button";
-            this.save_0_button.Size = new System.Drawing.Size(75, 23);
-            this.save_0_button.TabIndex = 3;
-            this.save_0_button.Text = "Сохранить";
-            this.save_0_button.UseVisualStyleBackColor = true;
-            this.save_0_button.Visible = false;
-            this.save_0_button.Click += new System.EventHandler(this.SendSaveCommand);
-            // 
-            // one_pps_tabPage
-            // 
-            this.one_pps_tabPage.Controls.Add(this.traim_groupBox);
-            this.one_pps_tabPage.Controls.Add(this.one_pps_synchronized_val_label);
-            this.one_pps_tabPage.Controls.Add(this.one_pps_synchronized_label);
-            this.one_pps_tabPage.Controls.Add(this.one_pps_duration_groupBox);
-            this.one_pps_tabPage.Controls.Add(this.one_pps_enable_groupBox);
-            this.one_pps_tabPage.Controls.Add(this.one_pps_delay_groupBox);
-            this.one_pps_tabPage.Controls.Add(this.save_2_button);
-            this.main_helpProvider.SetHelpKeyword(this.one_pps_tabPage, "1pps");
-            this.main_helpProvider.SetHelpNavigator(this.one_pps_tabPage, System.Windows.Forms.HelpNavigator.KeywordIndex);
-            this.one_pps_tabPage.Location = new System.Drawing.Point(4, 22);
-            this.one_pps_tabPage.Name = "one_pps_tabPage";
-            this.main_helpProvider.SetShowHelp(this.one_pps_tabPage, true);
-            this.one_pps_tabPage.Size = new System.Drawing.Size(670, 216);
-            this.one_pps_tabPage.TabIndex = 3;
-            this.one_pps_tabPage.Text = "1 PPS";
-            this.one_pps_tabPage.UseVisualStyleBackColor = true;
-            this.one_pps_tabPage.Enter += new System.EventHandler(this.one_pps_tabPage_Enter);
-            // 
-            // traim_groupBox
-            // 
-            this.traim_groupBox.Controls.Add(this.traim_removed_sats_val_label);
-            this.traim_groupBox.Controls.Add(this.traim_removed_sats_label);
-            this.traim_groupBox.Controls.Add(this.traim_used_sats_val_label);
-            this.traim_groupBox.Controls.Add(this.traim_used_sats_label);
-            this.traim_groupBox.Controls.Add(this.traim_ave_error_val_label);
-            this.traim_groupBox.Controls.Add(this.traim_ave_error_label);
-            this.traim_groupBox.Controls.Add(this.traim_alarm_val_label);
-            this.traim_groupBox.Controls.Add(this.traim_alarm_label);
-            this.traim_groupBox.Controls.Add(this.traim_status_val_label);
-            this.traim_groupBox.Controls.Add(this.traim_status_label);
-            this.traim_groupBox.Location = new System.Drawing.Point(389, 3);
-            this.traim_groupBox.Name = "traim_groupBox";
-            this.traim_groupBox.Size = new System.Drawing.Size(278, 115);
-            this.traim_groupBox.TabIndex = 6;
-            this.traim_groupBox.TabStop = false;
-            this.traim_groupBox.Text = "TRAIM:";
-            // 
-            // traim_removed_sats_val_label
-            // 
-            this.traim_removed_sats_val_label.AutoSize = true;
-            this.traim_removed_sats_val_label.Location = new System.Drawing.Point(6, 94);
-            this.traim_removed_sats_val_label.Name = "traim_removed_sats_val_label";
-            this.traim_removed_sats_val_label.Size = new System.Drawing.Size(10, 13);
-            this.traim_removed_sats_val_label.TabIndex = 9;
-            this.traim_removed_sats_val_label.Text = "-";
-            // 
-            // traim_removed_sats_label
-            // 
-            this.traim_removed_sats_label.AutoSize = true;
-            this.traim_removed_sats_label.Location = new System.Drawing.Point(6, 81);
-            this.traim_removed_sats_label.Name = "traim_removed_sats_label";
-            this.traim_removed_sats_label.Size = new System.Drawing.Size(148, 13);
-            this.traim_removed_sats_label.TabIndex = 8;
-            this.traim_removed_sats_label.Text = "Неиспользуемые спутники:";
-            // 
-            // traim_used_sats_val_label
-            // 
-            this.traim_used_sats_val_label.AutoSize = true;
-            this.traim_used_sats_val_label.Location = new System.Drawing.Point(6, 68);
-            this.traim_used_sats_val_label.Name = "traim_used_sats_val_label";
-            this.traim_used_sats_val_label.Size = new System.Drawing.Size(10, 13);
-            this.traim_used_sats_val_label.TabIndex = 7;
-            this.traim_used_sats_val_label.Text = "-";
-            // 
-            // traim_used_sats_label
-            // 
-            this.traim_used_sats_label.AutoSize = true;
-            this.traim_used_sats_label.Location = new System.Drawing.Point(6, 55);
-            this.traim_used_sats_label.Name = "traim_used_sats_label";
-            this.traim_used_sats_label.Size = new System.Drawing.Size(136, 13);
-            this.traim_used_sats_label.TabIndex = 6;
-            this.traim_used_sats_label.Text = "Используемые спутники:";
-            // 
-            // traim_ave_error_val_label
-            // 
-            this.traim_ave_error_val_label.AutoSize = true;
-            this.traim_ave_error_val_label.Location = new System.Drawing.Point(106, 42);
-            this.traim_ave_error_val_label.Name = "traim_ave_error_val_label";
-            this.traim_ave_error_val_label.Size = new System.Drawing.Size(10, 13);
-            this.traim_ave_error_val_label.TabIndex = 5;
-            this.traim_ave_error_val_label.Text = "-";
-            // 
-            // traim_ave_error_label
-            // 
-            this.traim_ave_error_label.AutoSize = true;
-            this.traim_ave_error_label.Location = new System.Drawing.Point(6, 42);
-            this.traim_ave_error_label.Name = "traim_ave_error_label";
-            this.traim_ave_error_label.Size = new System.Drawing.Size(94, 13);
-            this.traim_ave_error_label.TabIndex = 4;
-            this.traim_ave_error_label.Text = "Средняя ошибка:";
-            // 
-            // traim_alarm_val_label
-            // 
-            this.traim_alarm_val_label.AutoSize = true;
-            this.traim_alarm_val_label.Location = new System.Drawing.Point(106, 29);
-            this.traim_alarm_val_label.Name = "traim_alarm_val_label";
-            this.traim_alarm_val_label.Size = new System.Drawing.Size(10, 13);
-            this.traim_alarm_val_label.TabIndex = 3;
-            this.traim_alarm_val_label.Text = "-";
-            // 
-            // traim_alarm_label
-            // 
-            this.traim_alarm_label.AutoSize = true;
-            this.traim_alarm_label.Location = new System.Drawing.Point(6, 29);
-            this.traim_alarm_label.Name = "traim_alarm_label";
-            this.traim_alarm_label.Size = new System.Drawing.Size(82, 13);
-            this.traim_alarm_label.TabIndex = 2;
-            this.traim_alarm_label.Text = "Порог ошибки:";
-            // 
-            // traim_status_val_label
-            // 
-            this.traim_status_val_label.AutoSize = true;
-            this.traim_status_val_label.Location = new System.Drawing.Point(106, 16);
-            this.traim_status_val_label.Name = "traim_status_val_label";
-            this.traim_status_val_label.Size = new System.Drawing.Size(10, 13);
-            this.traim_status_val_label.TabIndex = 1;
-            this.traim_status_val_label.Text = "-";
-            // 
-            // traim_status_label
-            // 
-            this.traim_status_label.AutoSize = true;
-            this.traim_status_label.Location = new System.Drawing.Point(6, 16);
-            this.traim_status_label.Name = "traim_status_label";
-            this.traim_status_label.Size = new System.Drawing.Size(44, 13);
-            this.traim_status_label.TabIndex = 0;
-            this.traim_status_label.Text = "Статус:";
-            // 
-            // one_pps_synchronized_val_label
-            // 
-            this.one_pps_synchronized_val_label.AutoSize = true;
-            this.one_pps_synchronized_val_label.Location = new System.Drawing.Point(159, 183);
-            this.one_pps_synchronized_val_label.Name = "one_pps_synchronized_val_label";
-            this.one_pps_synchronized_val_label.Size = new System.Drawing.Size(10, 13);
-            this.one_pps_synchronized_val_label.TabIndex = 4;
-            this.one_pps_synchronized_val_label.Text = "-";
-            // 
-            // one_pps_synchronized_label
-            // 
-            this.one_pps_synchronized_label.AutoSize = true;
-            this.one_pps_synchronized_label.Location = new System.Drawing.Point(3, 183);
-            this.one_pps_synchronized_label.Name = "one_pps_synchronized_label";
-            this.one_pps_synchronized_label.Size = new System.Drawing.Size(150, 13);
-            this.one_pps_synchronized_label.TabIndex = 3;
-            this.one_pps_synchronized_label.Text = "Сигнал PPS синхронизован:";
-            // 
-            // one_pps_duration_groupBox
-            // 
-            this.one_pps_duration_groupBox.Controls.Add(this.one_pps_duration_set_button);
-            this.one_pps_duration_groupBox.Controls.Add(this.one_pps_duration_get_button);
-            this.one_pps_duration_groupBox.Controls.Add(this.one_pps_duration_sec_label);
-            this.one_pps_duration_groupBox.Controls.Add(this.one_pps_duration_numericUpDown);
-            this.one_pps_duration_groupBox.Controls.Add(this.one_pps_duration_name_label);
-            this.one_pps_duration_groupBox.Location = new System.Drawing.Point(3, 130);
-            this.one_pps_duration_groupBox.Name = "one_pps_duration_groupBox";
-            this.one_pps_duration_groupBox.Size = new System.Drawing.Size(380, 50);
-            this.one_pps_duration_groupBox.TabIndex = 2;
-            this.one_pps_duration_groupBox.TabStop = false;
-            this.one_pps_duration_groupBox.Text = "Длительность импульса сигнала PPS:";
-            // 
-            // one_pps_duration_set_button
-            // 
-            this.one_pps_duration_set_button.Location = new System.Drawing.Point(299, 16);
-            this.one_pps_duration_set_button.Name = "one_pps_duration_set_button";
-            this.one_pps_duration_set_button.Size = new System.Drawing.Size(75, 23);
-            this.one_pps_duration_set_button.TabIndex = 4;
-            this.one_pps_duration_set_button.Text = "Установить";
-            this.one_pps_duration_set_button.UseVisualStyleBackColor = true;
-            this.one_pps_duration_set_button.Click += new System.EventHandler(this.one_pps_duration_set_button_Click);
-            // 
-            // one_pps_duration_get_button
-            // 
-            this.one_pps_duration_get_button.Location = new System.Drawing.Point(218, 16);
-            this.one_pps_duration_get_button.Name = "one_pps_duration_get_button";
-            this.one_pps_duration_get_button.Size = new System.Drawing.Size(75, 23);
-            this.one_pps_duration_get_button.TabIndex = 3;
-            this.one_pps_duration_get_button.Text = "Запросить";
-            this.one_pps_duration_get_button.UseVisualStyleBackColor = true;
-            this.one_pps_duration_get_button.Click += new System.EventHandler(this.one_pps_duration_get_button_Click);
-            // 
-            // one_pps_duration_sec_label
-            // 
-            this.one_pps_duration_sec_label.AutoSize = true;
-            this.one_pps_duration_sec_label.Location = new System.Drawing.Point(182, 21);
-            this.one_pps_duration_sec_label.Name = "one_pps_duration_sec_label";
-            this.one_pps_duration_sec_label.Size = new System.Drawing.Size(30, 13);
-            this.one_pps_duration_sec_label.TabIndex = 2;
-            this.one_pps_duration_sec_label.Text = "мкс.";
-            // 
-            // one_pps_duration_numericUpDown
-            // 
-            this.one_pps_duration_numericUpDown.DecimalPlaces = 3;
-            this.one_pps_duration_numericUpDown.Location = new System.Drawing.Point(95, 19);
-            this.one_pps_duration_numericUpDown.Maximum = new decimal(new int[] {
-            999999,
-            0,
-            0,
-            0});
-            this.one_pps_duration_numericUpDown.Minimum = new decimal(new int[] {
-            1,
-            0,
-            0,
-            196608});
-            this.one_pps_duration_numericUpDown.Name = "one_pps_duration_numericUpDown";
-            this.one_pps_duration_numericUpDown.Size = new System.Drawing.Size(81, 20);
-            this.one_pps_duration_numericUpDown.TabIndex = 1;
-            this.one_pps_duration_numericUpDown.Value = new decimal(new int[] {
-            1,
-            0,
-            0,
-            0});
-            // 
-            // one_pps_duration_name_label
-            // 
-            this.one_pps_duration_name_label.AutoSize = true;
-            this.one_pps_duration_name_label.Location = new System.Drawing.Point(6, 21);
-            this.one_pps_duration_name_label.Name = "one_pps_duration_name_label";
-            this.one_pps_duration_name_label.Size = new System.Drawing.Size(83, 13);
-            this.one_pps_duration_name_label.TabIndex = 0;
-            this.one_pps_duration_name_label.Text = "Длительность:";
-            // 
-            // one_pps_enable_groupBox
-            // 
-            this.one_pps_enable_groupBox.Controls.Add(this.one_pps_get_button);
-            this.one_pps_enable_groupBox.Controls.Add(this.one_pps_polarity_invertion_checkBox);
-            this.one_pps_enable_groupBox.Controls.Add(this.one_pps_enable_checkBox);
-            this.one_pps_enable_groupBox.Controls.Add(this.one_pps_set_button);
-            this.one_pps_enable_groupBox.Location = new System.Drawing.Point(3, 3);
-            this.one_pps_enable_groupBox.Name = "one_pps_enable_groupBox";
-            this.one_pps_enable_groupBox.Size = new System.Drawing.Size(380, 65);
-            this.one_pps_enable_groupBox.TabIndex = 0;
-            this.one_pps_enable_groupBox.TabStop = false;
-            this.one_pps_enable_groupBox.Text = "Режим работы сигнала PPS:";
-            // 
-            // one_pps_get_button
-            // 
-            this.one_pps_get_button.Location = new System.Drawing.Point(218, 15);
-            this.one_pps_get_button.Name = "one_pps_get_button";
-            this.one_pps_get_button.Size = new System.Drawing.Size(75, 23);
-            this.one_pps_get_button.TabIndex = 2;
-            this.one_pps_get_button.Text = "Запросить";
-            this.one_pps_get_button.UseVisualStyleBackColor = true;
-            this.one_pps_get_button.Click += new System.EventHandler(this.one_pps_get_button_Click);
-            // 
-            // one_pps_polarity_invertion_checkBox
-            // 
-            this.one_pps_polarity_invertion_checkBox.AutoSize = true;
-            this.one_pps_polarity_invertion_checkBox.Location = new System.Drawing.Point(6, 42);
-            this.one_pps_polarity_invertion_checkBox.Name = "one_pps_polarity_invertion_checkBox";
-            this.one_pps_polarity_invertion_checkBox.Size = new System.Drawing.Size(139, 17);
-            this.one_pps_polarity_invertion_checkBox.TabIndex = 1;
-            this.one_pps_polarity_invertion_checkBox.Text = "Изменить полярность";
-            this.one_pps_polarity_invertion_checkBox.UseVisualStyleBackColor = true;
-            // 
-            // one_pps_enable_checkBox
-            // 
-            this.one_pps_enable_checkBox.AutoSize = true;
-            this.one_pps_enable_checkBox.Location = new System.Drawing.Point(6, 19);
-            this.one_pps_enable_checkBox.Name = "one_pps_enable_checkBox";
-            this.one_pps_enable_checkBox.Size = new System.Drawing.Size(102, 17);
-            this.one_pps_enable_checkBox.TabIndex = 0;
-            this.one_pps_enable_checkBox.Text = "1 PPS включен";
-            this.one_pps_enable_checkBox.UseVisualStyleBackColor = true;
-            // 
-            // one_pps_set_button
-            // 
-            this.one_pps_set_button.Location = new System.Drawing.Point(299, 15);
-            this.one_pps_set_button.Name = "one_pps_set_button";
-            this.one_pps_set_button.Size = new System.Drawing.Size(75, 23);
-            this.one_pps_set_button.TabIndex = 3;
-            this.one_pps_set_button.Text = "Установить";
-            this.one_pps_set_button.UseVisualStyleBackColor = true;
-            this.one_pps_set_button.Click += new System.EventHandler(this.one_pps_set_button_Click);
-            // 
-            // one_pps_delay_groupBox
-            // 
-            this.one_pps_delay_groupBox.Controls.Add(this.one_pps_delay_get_button);
-            this.one_pps_delay_groupBox.Controls.Add(this.one_pps_delay_sec_label);
-            this.one_pps_delay_groupBox.Controls.Add(this.one_pps_delay_set_button);
-            this.one_pps_delay_groupBox.Controls.Add(this.one_pps_delay_numericUpDown);
-            this.one_pps_delay_groupBox.Controls.Add(this.one_pps_delay_label);
-            this.one_pps_delay_groupBox.Location = new System.Drawing.Point(3, 74);
-            this.one_pps_delay_groupBox.Name = "one_pps_delay_groupBox";
-            this.one_pps_delay_groupBox.Size = new System.Drawing.Size(380, 50);
-            this.one_pps_delay_groupBox.TabIndex = 1;
-            this.one_pps_delay_groupBox.TabStop = false;
-            this.one_pps_delay_groupBox.Text = "Задержка сигнала PPS:";
-            // 
-            // one_pps_delay_get_button
-            // 
-            this.one_pps_delay_get_button.Location = new System.Drawing.Point(218, 16);
-            this.one_pps_delay_get_button.Name = "one_pps_delay_get_button";
-            this.one_pps_delay_get_button.Size = new System.Drawing.Size(75, 23);
-            this.one_pps_delay_get_button.TabIndex = 3;
-            this.one_pps_delay_get_button.Text = "Запросить";
-            this.one_pps_delay_get_button.UseVisualStyleBackColor = true;
-            this.one_pps_delay_get_button.Click += new System.EventHandler(this.one_pps_delay_get_button_Click);
-            // 
-            // one_pps_delay_sec_label
-            // 
-            this.one_pps_delay_sec_label.AutoSize = true;
-            this.one_pps_delay_sec_label.Location = new System.Drawing.Point(182, 26);
-            this.one_pps_delay_sec_label.Name = "one_pps_delay_sec_label";
-            this.one_pps_delay_sec_label.Size = new System.Drawing.Size(22, 13);
-            this.one_pps_delay_sec_label.TabIndex = 2;
-            this.one_pps_delay_sec_label.Text = "нс.";
-            // 
-            // one_pps_delay_set_button
-            // 
-            this.one_pps_delay_set_button.Location = new System.Drawing.Point(299, 16);
-            this.one_pps_delay_set_button.Name = "one_pps_delay_set_button";
-            this.one_pps_delay_set_button.Size = new System.Drawing.Size(75, 23);
-            this.one_pps_delay_set_button.TabIndex = 4;
-            this.one_pps_delay_set_button.Text = "Установить";
-            this.one_pps_delay_set_button.UseVisualStyleBackColor = true;
-            this.one_pps_delay_set_button.Click += new System.EventHandler(this.one_pps_delay_set_button_Click);
-            // 
-            // one_pps_delay_numericUpDown
-            // 
-            this.one_pps_delay_numericUpDown.DecimalPlaces = 3;
-            this.one_pps_delay_numericUpDown.Increment = new decimal(new int[] {
-            10,
-            0,
-            0,
-            0});
-            this.one_pps_delay_numericUpDown.Location = new System.Drawing.Point(95, 19);
-            this.one_pps_delay_numericUpDown.Maximum = new decimal(new int[] {
-            99999999,
-            0,
-            0,
-            0});
-            this.one_pps_delay_numericUpDown.Name = "one_pps_delay_numericUpDown";
-            this.one_pps_delay_numericUpDown.Size = new System.Drawing.Size(81, 20);
-            this.one_pps_delay_numericUpDown.TabIndex = 1;
-            // 
-            // one_pps_delay_label
-            // 
-            this.one_pps_delay_label.AutoSize = true;
-            this.one_pps_delay_label.Location = new System.Drawing.Point(6, 21);
-            this.one_pps_delay_label.Name = "one_pps_delay_label";
-            this.one_pps_delay_label.Size = new System.Drawing.Size(61, 13);
-            this.one_pps_delay_label.TabIndex = 0;
-            this.one_pps_delay_label.Text = "Задержка:";
-            // 
-            // save_2_button
-            // 
-            this.save_2_button.Location = new System.Drawing.Point(308, 190);
-            this.save_2_button.Name = "save_2_button";
-            this.save_2_button.Size = new System.Drawing.Size(75, 23);
-            this.save_2_button.TabIndex = 5;
-            this.save_2_button.Text = "Сохранить";
-            this.save_2_button.UseVisualStyleBackColor = true;
-            this.save_2_button.Visible = false;
-            this.save_2_button.Click += new System.EventHandler(this.SendSaveCommand);
-            // 
-            // sattelites_tabPage
-            // 
-            this.sattelites_tabPage.Controls.Add(this.show_sbas_satellite_set_button);
-            this.sattelites_tabPage.Controls.Add(this.show_sbas_satellite_ask_button);
-            this.sattelites_tabPage.Controls.Add(this.is_show_sbas_satellite_checkBox);
-            this.sattelites_tabPage.Controls.Add(this.fast_constellation_switch_groupBox);
-            this.sattelites_tabPage.Controls.Add(this.sattelites_chart);
-            this.sattelites_tabPage.Controls.Add(this.save_3_button);
-            this.sattelites_tabPage.Controls.Add(this.sattelites_set_groupBox);
-            this.main_helpProvider.SetHelpKeyword(this.sattelites_tabPage, "Спутники");
-            this.main_helpProvider.SetHelpNavigator(this.sattelites_tabPage, System.Windows.Forms.HelpNavigator.KeywordIndex);
-            this.sattelites_tabPage.Location = new System.Drawing.Point(4, 22);
-            this.sattelites_tabPage.Name = "sattelites_tabPage";
-            this.main_helpProvider.SetShowHelp(this.sattelites_tabPage, true);
-            this.sattelites_tabPage.Size = new System.Drawing.Size(670, 216);
-            this.sattelites_tabPage.TabIndex = 4;
-            this.sattelites_tabPage.Text = "Спутники";
-            this.sattelites_tabPage.UseVisualStyleBackColor = true;
-            this.sattelites_tabPage.Enter += new System.EventHandler(this.sattelites_tabPage_Enter);
-            // 
-            // show_sbas_satellite_set_button
-            // 
-            this.show_sbas_satellite_set_button.Location = new System.Drawing.Point(322, 165);
-            this.show_sbas_satellite_set_button.Name = "show_sbas_satellite_set_button";
-            this.show_sbas_satellite_set_button.Size = new System.Drawing.Size(75, 23);
-            this.show_sbas_satellite_set_button.TabIndex = 4;
-            this.show_sbas_satellite_set_button.Text = "Установить";
-            this.show_sbas_satellite_set_button.UseVisualStyleBackColor = true;
-            this.show_sbas_satellite_set_button.Click += new System.EventHandler(this.show_sbas_satellite_set_button_Click);
-            // 
-            // show_sbas_satellite_ask_button
-            // 
-            this.show_sbas_satellite_ask_button.Location = new System.Drawing.Point(241, 165);
-            this.show_sbas_satellite_ask_button.Name = "show_sbas_satellite_ask_button";
-            this.show_sbas_satellite_ask_button.Size = new System.Drawing.Size(75, 23);
-            this.show_sbas_satellite_ask_button.TabIndex = 3;
-            this.show_sbas_satellite_ask_button.Text = "Запросить";
-            this.show_sbas_satellite_ask_button.UseVisualStyleBackColor = true;
-            this.show_sbas_satellite_ask_button.Click += new System.EventHandler(this.show_sbas_satellite_ask_button_Click);
-            // 
-            // is_show_sbas_satellite_checkBox
-            // 
-            this.is_show_sbas_satellite_checkBox.AutoSize = true;
-            this.is_show_sbas_satellite_checkBox.Location = new System.Drawing.Point(3, 169);
-            this.is_show_sbas_satellite_checkBox.Name = "is_show_sbas_satellite_checkBox";
-            this.is_show_sbas_satellite_checkBox.Size = new System.Drawing.Size(223, 17);
-            this.is_show_sbas_satellite_checkBox.TabIndex = 2;
-            this.is_show_sbas_satellite_checkBox.Text = "Показывать спутник дифф. коррекции";
-            this.is_show_sbas_satellite_checkBox.UseVisualStyleBackColor = true;
-            this.is_show_sbas_satellite_checkBox.CheckedChanged += new System.EventHandler(this.UpdateMessagesListMask0State);
-            // 
-            // fast_constellation_switch_groupBox
-            // 
-            this.fast_constellation_switch_groupBox.Controls.Add(this.fast_constellation_switch_set_button);
-            this.fast_constellation_switch_groupBox.Controls.Add(this.fast_constellation_switch_use_gps_checkBox);
-            this.fast_constellation_switch_groupBox.Controls.Add(this.fast_constellation_switch_use_glonass_checkBox);
-            this.fast_constellation_switch_groupBox.Location = new System.Drawing.Point(3, 94);
-            this.fast_constellation_switch_groupBox.Name = "fast_constellation_switch_groupBox";
-            this.fast_constellation_switch_groupBox.Size = new System.Drawing.Size(400, 65);
-            this.fast_constellation_switch_groupBox.TabIndex = 1;
-            this.fast_constellation_switch_groupBox.TabStop = false;
-            this.fast_constellation_switch_groupBox.Text = "Быстрая смена спутниковых группировок (без сохранения):";
-            // 
-            // fast_constellation_switch_set_button
-            // 
-            this.fast_constellation_switch_set_button.Location = new System.Drawing.Point(319, 19);
-            this.fast_constellation_switch_set_button.Name = "fast_constellation_switch_set_button";
-            this.fast_constellation_switch_set_button.Size = new System.Drawing.Size(75, 23);
-            this.fast_constellation_switch_set_button.TabIndex = 2;
-            this.fast_constellation_switch_set_button.Text = "Установить";
-            this.fast_constellation_switch_set_button.UseVisualStyleBackColor = true;
-            this.fast_constellation_switch_set_button.Click += new System.EventHandler(this.fast_constellation_switch_set_button_Click);
-            // 
-            // fast_constellation_switch_use_gps_checkBox
-            // 
-            this.fast_constellation_switch_use_gps_checkBox.AutoSize = true;
-            this.fast_constellation_switch_use_gps_checkBox.Checked = true;
-            this.fast_constellation_switch_use_gps_checkBox.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.fast_constellation_switch_use_gps_checkBox.Location = new System.Drawing.Point(6, 42);
-            this.fast_constellation_switch_use_gps_checkBox.Name = "fast_constellation_switch_use_gps_checkBox";
-            this.fast_constellation_switch_use_gps_checkBox.Size = new System.Drawing.Size(114, 17);
-            this.fast_constellation_switch_use_gps_checkBox.TabIndex = 1;
-            this.fast_constellation_switch_use_gps_checkBox.Text = "Используем GPS";
-            this.fast_constellation_switch_use_gps_checkBox.UseVisualStyleBackColor = true;
-            // 
-            // fast_constellation_switch_use_glonass_checkBox
-            // 
-            this.fast_constellation_switch_use_glonass_checkBox.AutoSize = true;
-            this.fast_constellation_switch_use_glonass_checkBox.Checked = true;
-            this.fast_constellation_switch_use_glonass_checkBox.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.fast_constellation_switch_use_glonass_checkBox.Location = new System.Drawing.Point(6, 19);
-            this.fast_constellation_switch_use_glonass_checkBox.Name = "fast_constellation_switch_use_glonass_checkBox";
-            this.fast_constellation_switch_use_glonass_checkBox.Size = new System.Drawing.Size(143, 17);
-            this.fast_constellation_switch_use_glonass_checkBox.TabIndex = 0;
-            this.fast_constellation_switch_use_glonass_checkBox.Text = "Используем ГЛОНАСС";
-            this.fast_constellation_switch_use_glonass_checkBox.UseVisualStyleBackColor = true;
-            // 
-            // sattelites_chart
-            // 
-            this.sattelites_chart.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            chartArea1.AxisX.Interval = 90;
-            chartArea1.AxisX.LabelStyle.Enabled = false;
-            chartArea1.AxisX.LineDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.Dot;
-            chartArea1.AxisX.MajorGrid.LineDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.Dot;
-            chartArea1.AxisX.MajorTickMark.Enabled = false;
-            chartArea1.AxisX.Maximum = 360;
-            chartArea1.AxisX.Minimum = 0;
-            chartArea1.AxisY.Interval = 30;
-            chartArea1.AxisY.LabelStyle.Enabled = false;
-            chartArea1.AxisY.LineDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.Dot;
-            chartArea1.AxisY.MajorGrid.LineDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.Dot;
-            chartArea1.AxisY.MajorTickMark.Enabled = false;
-            chartArea1.AxisY.Maximum = 90;
-            chartArea1.AxisY.Minimum = 0;
-            chartArea1.Name = "sattelites_ChartArea";
-            this.sattelites_chart.ChartAreas.Add(chartArea1);
-            legend1.Enabled = false;
-            legend1.Name = "Legend1";
-            this.sattelites_chart.Legends.Add(legend1);
-            this.sattelites_chart.Location = new System.Drawing.Point(457, 3);
-            this.sattelites_chart.Name = "sattelites_chart";
-            series1.ChartArea = "sattelites_ChartArea";
-            series1.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Polar;
-            series1.Color = System.Drawing.Color.Green;
-            series1.CustomProperties = "PolarDrawingStyle=Marker, LabelStyle=Center";
-            series1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            series1.Legend = "Legend1";
-            series1.LegendText = "ГЛОНАСС";
-            series1.MarkerBorderColor = System.Drawing.Color.Green;
-            series1.MarkerBorderWidth = 2;
-            series1.MarkerColor = System.Drawing.Color.Green;
-            series1.MarkerSize = 17;
-            series1.MarkerStyle = System.Windows.Forms.DataVisualization.Charting.MarkerStyle.Circle;
-            series1.Name = "glonass_Series";
-            series2.ChartArea = "sattelites_ChartArea";
-            series2.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Polar;
-            series2.Color = System.Drawing.Color.Red;
-            series2.CustomProperties = "PolarDrawingStyle=Marker, LabelStyle=Center";
-            series2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            series2.Legend = "Legend1";
-            series2.LegendText = "GPS";
-            series2.MarkerBorderColor = System.Drawing.Color.Red;
-            series2.MarkerBorderWidth = 2;
-            series2.MarkerColor = System.Drawing.Color.Red;
-            series2.MarkerSize = 17;
-            series2.MarkerStyle = System.Windows.Forms.DataVisualization.Charting.MarkerStyle.Circle;
-            series2.Name = "gps_Series";
-            series3.ChartArea = "sattelites_ChartArea";
-            series3.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Polar;
-            series3.Color = System.Drawing.Color.Blue;
-            series3.CustomProperties = "PolarDrawingStyle=Marker, LabelStyle=Center";
-            series3.Legend = "Legend1";
-            series3.MarkerBorderColor = System.Drawing.Color.Blue;
-            series3.MarkerBorderWidth = 2;
-            series3.MarkerColor = System.Drawing.Color.Blue;
-            series3.MarkerSize = 17;
-            series3.MarkerStyle = System.Windows.Forms.DataVisualization.Charting.MarkerStyle.Circle;
-            series3.Name = "galileo_Series";
-            this.sattelites_chart.Series.Add(series1);
-            this.sattelites_chart.Series.Add(series2);
-            this.sattelites_chart.Series.Add(series3);
-            this.sattelites_chart.Size = new System.Drawing.Size(210, 210);
-            this.sattelites_chart.TabIndex = 6;
-            this.sattelites_chart.Text = "sattelites_chart";
-            // 
-            // save_3_button
-            // 
-            this.save_3_button.Location = new System.Drawing.Point(3, 190);
-            this.save_3_button.Name = "save_3_button";
-            this.save_3_button.Size = new System.Drawing.Size(75, 23);
-            this.save_3_button.TabIndex = 5;
-            this.save_3_button.Text = "Сохранить";
-            this.save_3_button.UseVisualStyleBackColor = true;
-            this.save_3_button.Visible = false;
-            this.save_3_button.Click += new System.EventHandler(this.SendSaveCommand);
-            // 
-            // sattelites_set_groupBox
-            // 
-            this.sattelites_set_groupBox.Controls.Add(this.sattelites_set_galileo_checkBox);
-            this.sattelites_set_groupBox.Controls.Add(this.sattelites_get_button);
-            this.sattelites_set_groupBox.Controls.Add(this.sattelites_set_button);
-            this.sattelites_set_groupBox.Controls.Add(this.sattelites_set_gps_checkBox);
-            this.sattelites_set_groupBox.Controls.Add(this.sattelites_set_glonass_checkBox);
-            this.sattelites_set_groupBox.Location = new System.Drawing.Point(3, 3);
-            this.sattelites_set_groupBox.Name = "sattelites_set_groupBox";
-            this.sattelites_set_groupBox.Size = new System.Drawing.Size(400, 85);
-            this.sattelites_set_groupBox.TabIndex = 0;
-            this.sattelites_set_groupBox.TabStop = false;
-            this.sattelites_set_groupBox.Text = "Спутниковые группировки (нужен перезапуск модуля):";
-            // 
-            // sattelites_set_galileo_checkBox
-            // 
-            this.sattelites_set_galileo_checkBox.AutoSize = true;
-            this.sattelites_set_galileo_checkBox.Location = new System.Drawing.Point(6, 65);
-            this.sattelites_set_galileo_checkBox.Name = "sattelites_set_galileo_checkBox";
-            this.sattelites_set_galileo_checkBox.Size = new System.Drawing.Size(124, 17);
-            this.sattelites_set_galileo_checkBox.TabIndex = 4;
-            this.sattelites_set_galileo_checkBox.Text = "Используем Galileo";
-            this.sattelites_set_galileo_checkBox.UseVisualStyleBackColor = true;
-            // 
-            // sattelites_get_button
-            // 
-            this.sattelites_get_button.Location = new System.Drawing.Point(238, 19);
-            this.sattelites_get_button.Name = "sattelites_get_button";
-            this.sattelites_get_button.Size = new System.Drawing.Size(75, 23);
-            this.sattelites_get_button.TabIndex = 2;
-            this.sattelites_get_button.Text = "Запросить";
-            this.sattelites_get_button.UseVisualStyleBackColor = true;
-            this.sattelites_get_button.Click += new System.EventHandler(this.sattelites_get_button_Click);
-            // 
-            // sattelites_set_button
-            // 
-            this.sattelites_set_button.Location = new System.Drawing.Point(319, 19);
-            this.sattelites_set_button.Name = "sattelites_set_button";
-            this.sattelites_set_button.Size = new System.Drawing.Size(75, 23);
-            this.sattelites_set_button.TabIndex = 3;
-            this.sattelites_set_button.Text = "Установить";
-            this.sattelites_set_button.UseVisualStyleBackColor = true;
-            this.sattelites_set_button.Click += new System.EventHandler(this.sattelites_set_button_Click);
-            // 
-            // sattelites_set_gps_checkBox
-            // 
-            this.sattelites_set_gps_checkBox.AutoSize = true;
-            this.sattelites_set_gps_checkBox.Location = new System.Drawing.Point(6, 42);
-            this.sattelites_set_gps_checkBox.Name = "sattelites_set_gps_checkBox";
-            this.sattelites_set_gps_checkBox.Size = new System.Drawing.Size(114, 17);
-            this.sattelites_set_gps_checkBox.TabIndex = 1;
-            this.sattelites_set_gps_checkBox.Text = "Используем GPS";
-            this.sattelites_set_gps_checkBox.UseVisualStyleBackColor = true;
-            // 
-            // sattelites_set_glonass_checkBox
-            // 
-            this.sattelites_set_glonass_checkBox.AutoSize = true;
-            this.sattelites_set_glonass_checkBox.Location = new System.Drawing.Point(6, 19);
-            this.sattelites_set_glonass_checkBox.Name = "sattelites_set_glonass_checkBox";
-            this.sattelites_set_glonass_checkBox.Size = new System.Drawing.Size(143, 17);
-            this.sattelites_set_glonass_checkBox.TabIndex = 0;
-            this.sattelites_set_glonass_checkBox.Text = "Используем ГЛОНАСС";
-            this.sattelites_set_glonass_checkBox.UseVisualStyleBackColor = true;
-            // 
-            // nmea_messages_list_tabPage
-            // 
-            this.nmea_messages_list_tabPage.Controls.Add(this.messages_list_richTextBox);
-            this.nmea_messages_list_tabPage.Controls.Add(this.nmea_messages_list_groupBox);
-            this.main_helpProvider.SetHelpKeyword(this.nmea_messages_list_tabPage, "Сообщения");
-            this.main_helpProvider.SetHelpNavigator(this.nmea_messages_list_tabPage, System.Windows.Forms.HelpNavigator.KeywordIndex);
-            this.nmea_messages_list_tabPage.Location = new System.Drawing.Point(4, 22);
-            this.nmea_messages_list_tabPage.Name = "nmea_messages_list_tabPage";
-            this.main_helpProvider.SetShowHelp(this.nmea_messages_list_tabPage, true);
-            this.nmea_messages_list_tabPage.Size = new System.Drawing.Size(670, 216);
-            this.nmea_messages_list_tabPage.TabIndex = 7;
-            this.nmea_messages_list_tabPage.Text = "Сообщения";
-            this.nmea_messages_list_tabPage.UseVisualStyleBackColor = true;
-            this.nmea_messages_list_tabPage.Enter += new System.EventHandler(this.nmea_messages_list_tabPage_Enter);
-            // 
-            // messages_list_richTextBox
-            // 
-            this.messages_list_richTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+    	/// <summary>
+    	/// Chart series find their area and legend by name, so keep the names matching.
+    	/// </summary>
+    	private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+			System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea1 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
+			System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea2 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
+			System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea3 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
+			System.Windows.Forms.DataVisualization.Charting.Legend legend1 = new System.Windows.Forms.DataVisualization.Charting.Legend();
+			System.Windows.Forms.DataVisualization.Charting.Series series1 = new System.Windows.Forms.DataVisualization.Charting.Series();
+			System.Windows.Forms.DataVisualization.Charting.Series series2 = new System.Windows.Forms.DataVisualization.Charting.Series();
+			System.Windows.Forms.DataVisualization.Charting.Series series3 = new System.Windows.Forms.DataVisualization.Charting.Series();
+			this.main_chart = new System.Windows.Forms.DataVisualization.Charting.Chart();
+			this.main_menuStrip = new System.Windows.Forms.MenuStrip();
+			this.file_toolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.exit_toolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.settings_toolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.communication_settings_toolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.timings_toolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.google_earth_toolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.obroria_assist_toolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.logging_settings_toolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.other_settings_toolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.measurements_toolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.ttff_toolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.deviations_toolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.control_toolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.commands_toolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.fast_firmware_upgrade_toolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.information_toolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.about_toolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.help_toolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.start_button = new System.Windows.Forms.Button();
+			this.stop_button = new System.Windows.Forms.Button();
+			this.main_statusStrip = new System.Windows.Forms.StatusStrip();
+			this.data_source_toolStripStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
+			this.space_toolStripStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
+			this.have_new_data_toolStripStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
+			this.main_tabControl = new System.Windows.Forms.TabControl();
+			this.resets_tabPage = new System.Windows.Forms.TabPage();
+			this.calculate_ttff_button = new System.Windows.Forms.Button();
+			this.obroria_assist_load_button = new System.Windows.Forms.Button();
+			this.reset_button = new System.Windows.Forms.Button();
+			this.ttf_value_label = new System.Windows.Forms.Label();
+			this.ttf_name_label = new System.Windows.Forms.Label();
+			this.cold_restart_groupBox = new System.Windows.Forms.GroupBox();
+			this.cold_restart_is_use_obroria_assist_checkBox = new System.Windows.Forms.CheckBox();
+			this.cold_restart_use_mask_checkBox = new System.Windows.Forms.CheckBox();
+			this.cold_restart_mask_groupBox = new System.Windows.Forms.GroupBox();
+			this.clear_utc_checkBox = new System.Windows.Forms.CheckBox();
+			this.nvm_swap_checkBox = new System.Windows.Forms.CheckBox();
+			this.clear_almanac_checkBox = new System.Windows.Forms.CheckBox();
+			this.clear_time_checkBox = new System.Windows.Forms.CheckBox();
+			this.clear_ephemeris_checkBox = new System.Windows.Forms.CheckBox();
+			this.clear_position_checkBox = new System.Windows.Forms.CheckBox();
+			this.cold_restart_button = new System.Windows.Forms.Button();
+			this.restart_button = new System.Windows.Forms.Button();
+			this.warm_restart_button = new System.Windows.Forms.Button();
+			this.hot_restart_button = new System.Windows.Forms.Button();
+			this.data_direction_port_tabPage = new System.Windows.Forms.TabPage();
+			this.gnss_fix_rate_groupBox = new System.Windows.Forms.GroupBox();
+			this.gnss_fix_rate_get_button = new System.Windows.Forms.Button();
+			this.gnss_fix_rate_sec_label = new System.Windows.Forms.Label();
+			this.gnss_fix_rate_set_button = new System.Windows.Forms.Button();
+			this.gnss_fix_rate_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.gnss_fix_rate_label = new System.Windows.Forms.Label();
+			this.data_direction_groupBox = new System.Windows.Forms.GroupBox();
+			this.data_direction_set_button = new System.Windows.Forms.Button();
+			this.data_direction_get_button = new System.Windows.Forms.Button();
+			this.data_direction_info_1_label = new System.Windows.Forms.Label();
+			this.data_direction_info_0_label = new System.Windows.Forms.Label();
+			this.data_direction_debug_comboBox = new System.Windows.Forms.ComboBox();
+			this.data_direction_debug_label = new System.Windows.Forms.Label();
+			this.data_direction_nmea_comboBox = new System.Windows.Forms.ComboBox();
+			this.data_direction_nmea_label = new System.Windows.Forms.Label();
+			this.nmea_speed_config_groupBox = new System.Windows.Forms.GroupBox();
+			this.channel_bandwidth_value_label = new System.Windows.Forms.Label();
+			this.channel_bandwidth_label = new System.Windows.Forms.Label();
+			this.nmea_speed_comboBox = new System.Windows.Forms.ComboBox();
+			this.nmea_speed_label = new System.Windows.Forms.Label();
+			this.nmea_speed_set_button = new System.Windows.Forms.Button();
+			this.nmea_speed_get_button = new System.Windows.Forms.Button();
+			this.save_0_button = new System.Windows.Forms.Button();
+			this.one_pps_tabPage = new System.Windows.Forms.TabPage();
+			this.traim_groupBox = new System.Windows.Forms.GroupBox();
+			this.traim_removed_sats_val_label = new System.Windows.Forms.Label();
+			this.traim_removed_sats_label = new System.Windows.Forms.Label();
+			this.traim_used_sats_val_label = new System.Windows.Forms.Label();
+			this.traim_used_sats_label = new System.Windows.Forms.Label();
+			this.traim_ave_error_val_label = new System.Windows.Forms.Label();
+			this.traim_ave_error_label = new System.Windows.Forms.Label();
+			this.traim_alarm_val_label = new System.Windows.Forms.Label();
+			this.traim_alarm_label = new System.Windows.Forms.Label();
+			this.traim_status_val_label = new System.Windows.Forms.Label();
+			this.traim_status_label = new System.Windows.Forms.Label();
+			this.one_pps_synchronized_val_label = new System.Windows.Forms.Label();
+			this.one_pps_synchronized_label = new System.Windows.Forms.Label();
+			this.one_pps_duration_groupBox = new System.Windows.Forms.GroupBox();
+			this.one_pps_duration_set_button = new System.Windows.Forms.Button();
+			this.one_pps_duration_get_button = new System.Windows.Forms.Button();
+			this.one_pps_duration_sec_label = new System.Windows.Forms.Label();
+			this.one_pps_duration_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.one_pps_duration_name_label = new System.Windows.Forms.Label();
+			this.one_pps_enable_groupBox = new System.Windows.Forms.GroupBox();
+			this.one_pps_get_button = new System.Windows.Forms.Button();
+			this.one_pps_polarity_invertion_checkBox = new System.Windows.Forms.CheckBox();
+			this.one_pps_enable_checkBox = new System.Windows.Forms.CheckBox();
+			this.one_pps_set_button = new System.Windows.Forms.Button();
+			this.one_pps_delay_groupBox = new System.Windows.Forms.GroupBox();
+			this.one_pps_delay_get_button = new System.Windows.Forms.Button();
+			this.one_pps_delay_sec_label = new System.Windows.Forms.Label();
+			this.one_pps_delay_set_button = new System.Windows.Forms.Button();
+			this.one_pps_delay_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.one_pps_delay_label = new System.Windows.Forms.Label();
+			this.save_2_button = new System.Windows.Forms.Button();
+			this.sattelites_tabPage = new System.Windows.Forms.TabPage();
+			this.show_sbas_satellite_set_button = new System.Windows.Forms.Button();
+			this.show_sbas_satellite_ask_button = new System.Windows.Forms.Button();
+			this.is_show_sbas_satellite_checkBox = new System.Windows.Forms.CheckBox();
+			this.fast_constellation_switch_groupBox = new System.Windows.Forms.GroupBox();
+			this.fast_constellation_switch_set_button = new System.Windows.Forms.Button();
+			this.fast_constellation_switch_use_gps_checkBox = new System.Windows.Forms.CheckBox();
+			this.fast_constellation_switch_use_glonass_checkBox = new System.Windows.Forms.CheckBox();
+			this.sattelites_chart = new System.Windows.Forms.DataVisualization.Charting.Chart();
+			this.save_3_button = new System.Windows.Forms.Button();
+			this.sattelites_set_groupBox = new System.Windows.Forms.GroupBox();
+			this.sattelites_set_galileo_checkBox = new System.Windows.Forms.CheckBox();
+			this.sattelites_get_button = new System.Windows.Forms.Button();
+			this.sattelites_set_button = new System.Windows.Forms.Button();
+			this.sattelites_set_gps_checkBox = new System.Windows.Forms.CheckBox();
+			this.sattelites_set_glonass_checkBox = new System.Windows.Forms.CheckBox();
+			this.nmea_messages_list_tabPage = new System.Windows.Forms.TabPage();
+			this.messages_list_richTextBox = new System.Windows.Forms.RichTextBox();
+			this.nmea_messages_list_groupBox = new System.Windows.Forms.GroupBox();
+			this.messages_filter_groupBox = new System.Windows.Forms.GroupBox();
+			this.messages_filter_show_button = new System.Windows.Forms.Button();
+			this.is_enable_messages_filter_checkBox = new System.Windows.Forms.CheckBox();
+			this.nmea_messages_list_advanced_button = new System.Windows.Forms.Button();
+			this.st_messages_button = new System.Windows.Forms.Button();
+			this.zda_checkBox = new System.Windows.Forms.CheckBox();
+			this.gll_checkBox = new System.Windows.Forms.CheckBox();
+			this.gsv_checkBox = new System.Windows.Forms.CheckBox();
+			this.rmc_checkBox = new System.Windows.Forms.CheckBox();
+			this.vtg_checkBox = new System.Windows.Forms.CheckBox();
+			this.gsa_checkBox = new System.Windows.Forms.CheckBox();
+			this.gga_checkBox = new System.Windows.Forms.CheckBox();
+			this.gns_checkBox = new System.Windows.Forms.CheckBox();
+			this.nmea_messages_list_ask_button = new System.Windows.Forms.Button();
+			this.nmea_messages_list_send_button = new System.Windows.Forms.Button();
+			this.path_log_tabPage = new System.Windows.Forms.TabPage();
+			this.path_log_chart_start_point_groupBox = new System.Windows.Forms.GroupBox();
+			this.path_log_is_use_chart_start_point_checkBox = new System.Windows.Forms.CheckBox();
+			this.path_log_start_point_set_current_button = new System.Windows.Forms.Button();
+			this.path_log_start_point_longitude_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.path_log_start_point_longitude_label = new System.Windows.Forms.Label();
+			this.path_log_start_point_latitude_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.path_log_start_point_latitude_label = new System.Windows.Forms.Label();
+			this.missed_points_number_value_label = new System.Windows.Forms.Label();
+			this.missed_points_number_name_label = new System.Windows.Forms.Label();
+			this.path_calculation_message_type_groupBox = new System.Windows.Forms.GroupBox();
+			this.path_calculation_message_type_rmc_radioButton = new System.Windows.Forms.RadioButton();
+			this.path_calculation_message_type_gga_radioButton = new System.Windows.Forms.RadioButton();
+			this.path_length_value_label = new System.Windows.Forms.Label();
+			this.path_length_name_label = new System.Windows.Forms.Label();
+			this.log_path_load_from_file_button = new System.Windows.Forms.Button();
+			this.invalid_points_number_value_label = new System.Windows.Forms.Label();
+			this.invalid_points_number_name_label = new System.Windows.Forms.Label();
+			this.valid_points_number_value_label = new System.Windows.Forms.Label();
+			this.valid_points_number_name_label = new System.Windows.Forms.Label();
+			this.path_log_scale_label = new System.Windows.Forms.Label();
+			this.clear_path_log_button = new System.Windows.Forms.Button();
+			this.path_log_chart = new System.Windows.Forms.DataVisualization.Charting.Chart();
+			this.path_log_scale_comboBox = new System.Windows.Forms.ComboBox();
+			this.accuracy_tabPage = new System.Windows.Forms.TabPage();
+			this.startup_dop_3d_groupBox = new System.Windows.Forms.GroupBox();
+			this.startup_dop_3d_set_button = new System.Windows.Forms.Button();
+			this.startup_dop_3d_get_button = new System.Windows.Forms.Button();
+			this.startup_gdop_3d_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.startup_gdop_3d_label = new System.Windows.Forms.Label();
+			this.startup_hdop_3d_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.startup_hdop_3d_label = new System.Windows.Forms.Label();
+			this.startup_vdop_3d_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.startup_vdop_3d_label = new System.Windows.Forms.Label();
+			this.startup_pdop_3d_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.startup_pdop_3d_label = new System.Windows.Forms.Label();
+			this.startup_dop_2d_groupBox = new System.Windows.Forms.GroupBox();
+			this.startup_dop_2d_set_button = new System.Windows.Forms.Button();
+			this.startup_dop_2d_get_button = new System.Windows.Forms.Button();
+			this.startup_gdop_2d_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.startup_gdop_2d_label = new System.Windows.Forms.Label();
+			this.startup_hdop_2d_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.startup_hdop_2d_label = new System.Windows.Forms.Label();
+			this.startup_vdop_2d_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.startup_vdop_2d_label = new System.Windows.Forms.Label();
+			this.startup_pdop_2d_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.startup_pdop_2d_label = new System.Windows.Forms.Label();
+			this.default_dop_3d_groupBox = new System.Windows.Forms.GroupBox();
+			this.default_dop_3d_set_button = new System.Windows.Forms.Button();
+			this.default_dop_3d_get_button = new System.Windows.Forms.Button();
+			this.default_gdop_3d_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.default_gdop_3d_label = new System.Windows.Forms.Label();
+			this.default_hdop_3d_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.default_hdop_3d_label = new System.Windows.Forms.Label();
+			this.default_vdop_3d_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.default_vdop_3d_label = new System.Windows.Forms.Label();
+			this.default_pdop_3d_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.default_pdop_3d_label = new System.Windows.Forms.Label();
+			this.default_dop_2d_groupBox = new System.Windows.Forms.GroupBox();
+			this.default_dop_2d_set_button = new System.Windows.Forms.Button();
+			this.default_dop_2d_get_button = new System.Windows.Forms.Button();
+			this.default_gdop_2d_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.default_gdop_2d_label = new System.Windows.Forms.Label();
+			this.default_hdop_2d_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.default_hdop_2d_label = new System.Windows.Forms.Label();
+			this.default_vdop_2d_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.default_vdop_2d_label = new System.Windows.Forms.Label();
+			this.default_pdop_2d_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.default_pdop_2d_label = new System.Windows.Forms.Label();
+			this.differential_mode_tabPage = new System.Windows.Forms.TabPage();
+			this.rtcm_parameters_groupBox = new System.Windows.Forms.GroupBox();
+			this.rtcm_transport_setup_button = new System.Windows.Forms.Button();
+			this.rtcm_transport_off_button = new System.Windows.Forms.Button();
+			this.rtcm_transport_on_button = new System.Windows.Forms.Button();
+			this.differential_mode_active_label = new System.Windows.Forms.Label();
+			this.rtcm_sc_104_data_active_value_label = new System.Windows.Forms.Label();
+			this.differential_mode_active_value_label = new System.Windows.Forms.Label();
+			this.rtcm_sc_104_data_active_label = new System.Windows.Forms.Label();
+			this.diff_mode_source_groupBox = new System.Windows.Forms.GroupBox();
+			this.diff_source_set_button = new System.Windows.Forms.Button();
+			this.diff_source_get_button = new System.Windows.Forms.Button();
+			this.rtcm_checkBox = new System.Windows.Forms.CheckBox();
+			this.sbas_checkBox = new System.Windows.Forms.CheckBox();
+			this.agps_tabPage = new System.Windows.Forms.TabPage();
+			this.agps_state_groupBox = new System.Windows.Forms.GroupBox();
+			this.agps_state_value_label = new System.Windows.Forms.Label();
+			this.agps_state_label = new System.Windows.Forms.Label();
+			this.agps_visualisation_groupBox = new System.Windows.Forms.GroupBox();
+			this.agps_chart = new System.Windows.Forms.DataVisualization.Charting.Chart();
+			this.agps_hide_button = new System.Windows.Forms.Button();
+			this.agps_show_button = new System.Windows.Forms.Button();
+			this.agps_control_groupBox = new System.Windows.Forms.GroupBox();
+			this.agps_mode_self_predicted_checkBox = new System.Windows.Forms.CheckBox();
+			this.agps_on_button = new System.Windows.Forms.Button();
+			this.agps_invalidate_button = new System.Windows.Forms.Button();
+			this.agps_off_button = new System.Windows.Forms.Button();
+			this.parameters_tabPage = new System.Windows.Forms.TabPage();
+			this.restore_button = new System.Windows.Forms.Button();
+			this.save_1_button = new System.Windows.Forms.Button();
+			this.parameter_groupBox = new System.Windows.Forms.GroupBox();
+			this.set_parameter_destination_comboBox = new System.Windows.Forms.ComboBox();
+			this.set_parameter_destination_label = new System.Windows.Forms.Label();
+			this.get_parameter_button = new System.Windows.Forms.Button();
+			this.set_value_write_type_comboBox = new System.Windows.Forms.ComboBox();
+			this.set_value_write_type_label = new System.Windows.Forms.Label();
+			this.set_parameter_id_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.set_parameter_button = new System.Windows.Forms.Button();
+			this.set_parameter_value_textBox = new System.Windows.Forms.TextBox();
+			this.set_parameter_value_label = new System.Windows.Forms.Label();
+			this.set_parameter_id_label = new System.Windows.Forms.Label();
+			this.lpwfi_tabPage = new System.Windows.Forms.TabPage();
+			this.lpwfi_mode_set_defaults_checkBox = new System.Windows.Forms.CheckBox();
+			this.lpwfi_mode_on_checkBox = new System.Windows.Forms.CheckBox();
+			this.lpwfi_new_values_groupBox = new System.Windows.Forms.GroupBox();
+			this.run_fix_time_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.sleep_no_fix_time_min_label = new System.Windows.Forms.Label();
+			this.run_fix_time_label = new System.Windows.Forms.Label();
+			this.sleep_fix_time_sec_label = new System.Windows.Forms.Label();
+			this.run_no_fix_time_label = new System.Windows.Forms.Label();
+			this.run_no_fix_time_min_label = new System.Windows.Forms.Label();
+			this.run_no_fix_time_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.run_fix_time_sec_label = new System.Windows.Forms.Label();
+			this.sleep_fix_time_label = new System.Windows.Forms.Label();
+			this.sleep_no_fix_time_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.sleep_fix_time_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.sleep_no_fix_time_label = new System.Windows.Forms.Label();
+			this.lpwfi_send_button = new System.Windows.Forms.Button();
+			this.position_hold_tabPage = new System.Windows.Forms.TabPage();
+			this.auto_survey_setup_groupBox = new System.Windows.Forms.GroupBox();
+			this.auto_survey_samples_extra_label = new System.Windows.Forms.Label();
+			this.auto_survey_set_button = new System.Windows.Forms.Button();
+			this.auto_survey_get_button = new System.Windows.Forms.Button();
+			this.auto_survey_samples_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.auto_survey_samples_label = new System.Windows.Forms.Label();
+			this.position_hold_message_groupBox = new System.Windows.Forms.GroupBox();
+			this.position_hold_message_enable_button = new System.Windows.Forms.Button();
+			this.position_hold_message_altitude_value_label = new System.Windows.Forms.Label();
+			this.position_hold_message_altitude_label = new System.Windows.Forms.Label();
+			this.position_hold_message_longitude_value_label = new System.Windows.Forms.Label();
+			this.position_hold_message_longitude_label = new System.Windows.Forms.Label();
+			this.position_hold_message_latitude_value_label = new System.Windows.Forms.Label();
+			this.position_hold_message_latitude_label = new System.Windows.Forms.Label();
+			this.position_hold_message_enable_value_label = new System.Windows.Forms.Label();
+			this.position_hold_message_enable_label = new System.Windows.Forms.Label();
+			this.position_hold_manual_setup_groupBox = new System.Windows.Forms.GroupBox();
+			this.position_hold_setup_is_enable_checkBox = new System.Windows.Forms.CheckBox();
+			this.position_hold_setup_set_button = new System.Windows.Forms.Button();
+			this.position_hold_setup_get_button = new System.Windows.Forms.Button();
+			this.position_hold_setup_altitude_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.position_hold_setup_altitude_label = new System.Windows.Forms.Label();
+			this.position_hold_setup_longitude_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.position_hold_setup_longitude_label = new System.Windows.Forms.Label();
+			this.position_hold_setup_latitude_numericUpDown = new System.Windows.Forms.NumericUpDown();
+			this.position_hold_setup_latitude_label = new System.Windows.Forms.Label();
+			this.other_tabPage = new System.Windows.Forms.TabPage();
+			this.custom_version_string_groupBox = new System.Windows.Forms.GroupBox();
+			this.custom_version_string_get_button = new System.Windows.Forms.Button();
+			this.custom_version_string_value_label = new System.Windows.Forms.Label();
+			this.custom_version_string_text_label = new System.Windows.Forms.Label();
+			this.software_version_groupBox = new System.Windows.Forms.GroupBox();
+			this.software_version_get_button = new System.Windows.Forms.Button();
+			this.compile_date_time_value_label = new System.Windows.Forms.Label();
+			this.compile_date_time_name_label = new System.Windows.Forms.Label();
+			this.compiler_type_value_label = new System.Windows.Forms.Label();
+			this.compiler_type_name_label = new System.Windows.Forms.Label();
+			this.library_version_value_label = new System.Windows.Forms.Label();
+			this.library_version_name_label = new System.Windows.Forms.Label();
+			this.vdop_value_label = new System.Windows.Forms.Label();
+			this.vdop_name_label = new System.Windows.Forms.Label();
+			this.hdop_value_label = new System.Windows.Forms.Label();
+			this.hdop_name_label = new System.Windows.Forms.Label();
+			this.pdop_value_label = new System.Windows.Forms.Label();
+			this.pdop_name_label = new System.Windows.Forms.Label();
+			this.main_control_groupBox = new System.Windows.Forms.GroupBox();
+			this.read_data_timer = new System.Windows.Forms.Timer(this.components);
+			this.latitude_name_label = new System.Windows.Forms.Label();
+			this.latitude_value_label = new System.Windows.Forms.Label();
+			this.longitude_name_label = new System.Windows.Forms.Label();
+			this.longitude_value_label = new System.Windows.Forms.Label();
+			this.speed_name_label = new System.Windows.Forms.Label();
+			this.speed_value_label = new System.Windows.Forms.Label();
+			this.course_name_label = new System.Windows.Forms.Label();
+			this.course_value_label = new System.Windows.Forms.Label();
+			this.rmc_valid_name_label = new System.Windows.Forms.Label();
+			this.rmc_valid_value_label = new System.Windows.Forms.Label();
+			this.path_log_openFileDialog = new System.Windows.Forms.OpenFileDialog();
+			this.height_name_label = new System.Windows.Forms.Label();
+			this.height_value_label = new System.Windows.Forms.Label();
+			this.gsa_2d_3d_label = new System.Windows.Forms.Label();
+			this.date_name_label = new System.Windows.Forms.Label();
+			this.date_value_label = new System.Windows.Forms.Label();
+			this.time_name_label = new System.Windows.Forms.Label();
+			this.time_value_label = new System.Windows.Forms.Label();
+			this.glonass_average_snr_name_label = new System.Windows.Forms.Label();
+			this.gps_average_snr_name_label = new System.Windows.Forms.Label();
+			this.main_toolTip = new System.Windows.Forms.ToolTip(this.components);
+			this.diff_mode_label = new System.Windows.Forms.Label();
+			this.glonass_noise_value_label = new System.Windows.Forms.Label();
+			this.gps_noise_value_label = new System.Windows.Forms.Label();
+			this.main_notifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
+			this.main_helpProvider = new System.Windows.Forms.HelpProvider();
+			((System.ComponentModel.ISupportInitialize)(this.main_chart)).BeginInit();
+			this.main_menuStrip.SuspendLayout();
+			this.main_statusStrip.SuspendLayout();
+			this.main_tabControl.SuspendLayout();
+			this.resets_tabPage.SuspendLayout();
+			this.cold_restart_groupBox.SuspendLayout();
+			this.cold_restart_mask_groupBox.SuspendLayout();
+			this.data_direction_port_tabPage.SuspendLayout();
+			this.gnss_fix_rate_groupBox.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.gnss_fix_rate_numericUpDown)).BeginInit();
+			this.data_direction_groupBox.SuspendLayout();
+			this.nmea_speed_config_groupBox.SuspendLayout();
+			this.one_pps_tabPage.SuspendLayout();
+			this.traim_groupBox.SuspendLayout();
+			this.one_pps_duration_groupBox.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.one_pps_duration_numericUpDown)).BeginInit();
+			this.one_pps_enable_groupBox.SuspendLayout();
+			this.one_pps_delay_groupBox.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.one_pps_delay_numericUpDown)).BeginInit();
+			this.sattelites_tabPage.SuspendLayout();
+			this.fast_constellation_switch_groupBox.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.sattelites_chart)).BeginInit();
+			this.sattelites_set_groupBox.SuspendLayout();
+			this.nmea_messages_list_tabPage.SuspendLayout();
+			this.nmea_messages_list_groupBox.SuspendLayout();
+			this.messages_filter_groupBox.SuspendLayout();
+			this.path_log_tabPage.SuspendLayout();
+			this.path_log_chart_start_point_groupBox.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.path_log_start_point_longitude_numericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.path_log_start_point_latitude_numericUpDown)).BeginInit();
+			this.path_calculation_message_type_groupBox.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.path_log_chart)).BeginInit();
+			this.accuracy_tabPage.SuspendLayout();
+			this.startup_dop_3d_groupBox.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.startup_gdop_3d_numericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.startup_hdop_3d_numericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.startup_vdop_3d_numericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.startup_pdop_3d_numericUpDown)).BeginInit();
+			this.startup_dop_2d_groupBox.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.startup_gdop_2d_numericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.startup_hdop_2d_numericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.startup_vdop_2d_numericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.startup_pdop_2d_numericUpDown)).BeginInit();
+			this.default_dop_3d_groupBox.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.default_gdop_3d_numericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.default_hdop_3d_numericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.default_vdop_3d_numericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.default_pdop_3d_numericUpDown)).BeginInit();
+			this.default_dop_2d_groupBox.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.default_gdop_2d_numericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.default_hdop_2d_numericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.default_vdop_2d_numericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.default_pdop_2d_numericUpDown)).BeginInit();
+			this.differential_mode_tabPage.SuspendLayout();
+			this.rtcm_parameters_groupBox.SuspendLayout();
+			this.diff_mode_source_groupBox.SuspendLayout();
+			this.agps_tabPage.SuspendLayout();
+			this.agps_state_groupBox.SuspendLayout();
+			this.agps_visualisation_groupBox.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.agps_chart)).BeginInit();
+			this.agps_control_groupBox.SuspendLayout();
+			this.parameters_tabPage.SuspendLayout();
+			this.parameter_groupBox.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.set_parameter_id_numericUpDown)).BeginInit();
+			this.lpwfi_tabPage.SuspendLayout();
+			this.lpwfi_new_values_groupBox.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.run_fix_time_numericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.run_no_fix_time_numericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.sleep_no_fix_time_numericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.sleep_fix_time_numericUpDown)).BeginInit();
+			this.position_hold_tabPage.SuspendLayout();
+			this.auto_survey_setup_groupBox.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.auto_survey_samples_numericUpDown)).BeginInit();
+			this.position_hold_message_groupBox.SuspendLayout();
+			this.position_hold_manual_setup_groupBox.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.position_hold_setup_altitude_numericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.position_hold_setup_longitude_numericUpDown)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.position_hold_setup_latitude_numericUpDown)).BeginInit();
+			this.other_tabPage.SuspendLayout();
+			this.custom_version_string_groupBox.SuspendLayout();
+			this.software_version_groupBox.SuspendLayout();
+			this.main_control_groupBox.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// main_chart
+			// 
+			this.main_chart.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.messages_list_richTextBox.DetectUrls = false;
-            this.messages_list_richTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.messages_list_richTextBox.Location = new System.Drawing.Point(244, 3);
-            this.messages_list_richTextBox.Name = "messages_list_richTextBox";
-            this.messages_list_richTextBox.ReadOnly = true;
-            this.messages_list_richTextBox.Size = new System.Drawing.Size(423, 210);
-            this.messages_list_richTextBox.TabIndex = 1;
-            this.messages_list_richTextBox.Text = "";
-            this.messages_list_richTextBox.WordWrap = false;
-            // 
-            // nmea_messages_list_groupBox
-            // 
-            this.nmea_messages_list_groupBox.Controls.Add(this.messages_filter_groupBox);
-            this.nmea_messages_list_groupBox.Controls.Add(this.nmea_messages_list_advanced_button);
-            this.nmea_messages_list_groupBox.Controls.Add(this.st_messages_button);
-            this.nmea_messages_list_groupBox.Controls.Add(this.zda_checkBox);
-            this.nmea_messages_list_groupBox.Controls.Add(this.gll_checkBox);
-            this.nmea_messages_list_groupBox.Controls.Add(this.gsv_checkBox);
-            this.nmea_messages_list_groupBox.Controls.Add(this.rmc_checkBox);
-            this.nmea_messages_list_groupBox.Controls.Add(this.vtg_checkBox);
-            this.nmea_messages_list_groupBox.Controls.Add(this.gsa_checkBox);
-            this.nmea_messages_list_groupBox.Controls.Add(this.gga_checkBox);
-            this.nmea_messages_list_groupBox.Controls.Add(this.gns_checkBox);
-            this.nmea_messages_list_groupBox.Controls.Add(this.nmea_messages_list_ask_button);
-            this.nmea_messages_list_groupBox.Controls.Add(this.nmea_messages_list_send_button);
-            this.nmea_messages_list_groupBox.Location = new System.Drawing.Point(3, 3);
-            this.nmea_messages_list_groupBox.Name = "nmea_messages_list_groupBox";
-            this.nmea_messages_list_groupBox.Size = new System.Drawing.Size(235, 210);
-            this.nmea_messages_list_groupBox.TabIndex = 0;
-            this.nmea_messages_list_groupBox.TabStop = false;
-            this.nmea_messages_list_groupBox.Text = "Список передаваемых сообщений NMEA:";
-            // 
-            // messages_filter_groupBox
-            // 
-            this.messages_filter_groupBox.Controls.Add(this.messages_filter_show_button);
-            this.messages_filter_groupBox.Controls.Add(this.is_enable_messages_filter_checkBox);
-            this.messages_filter_groupBox.Location = new System.Drawing.Point(62, 48);
-            this.messages_filter_groupBox.Name = "messages_filter_groupBox";
-            this.messages_filter_groupBox.Size = new System.Drawing.Size(167, 50);
-            this.messages_filter_groupBox.TabIndex = 12;
-            this.messages_filter_groupBox.TabStop = false;
-            this.messages_filter_groupBox.Text = "Фильтр сообщений:";
-            // 
-            // messages_filter_show_button
-            // 
-            this.messages_filter_show_button.Location = new System.Drawing.Point(86, 19);
-            this.messages_filter_show_button.Name = "messages_filter_show_button";
-            this.messages_filter_show_button.Size = new System.Drawing.Size(75, 23);
-            this.messages_filter_show_button.TabIndex = 1;
-            this.messages_filter_show_button.Text = "Настроить";
-            this.messages_filter_show_button.UseVisualStyleBackColor = true;
-            this.messages_filter_show_button.Click += new System.EventHandler(this.messages_filter_show_button_Click);
-            // 
-            // is_enable_messages_filter_checkBox
-            // 
-            this.is_enable_messages_filter_checkBox.AutoSize = true;
-            this.is_enable_messages_filter_checkBox.Checked = global::garlavex.Properties.Settings.Default.is_messages_filter_enabled;
-            this.is_enable_messages_filter_checkBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", global::garlavex.Properties.Settings.Default, "is_messages_filter_enabled", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.is_enable_messages_filter_checkBox.Location = new System.Drawing.Point(6, 23);
-            this.is_enable_messages_filter_checkBox.Name = "is_enable_messages_filter_checkBox";
-            this.is_enable_messages_filter_checkBox.Size = new System.Drawing.Size(75, 17);
-            this.is_enable_messages_filter_checkBox.TabIndex = 0;
-            this.is_enable_messages_filter_checkBox.Text = "Включить";
-            this.is_enable_messages_filter_checkBox.UseVisualStyleBackColor = true;
-            this.is_enable_messages_filter_checkBox.CheckedChanged += new System.EventHandler(this.is_enable_messages_filter_checkBox_CheckedChanged);
-            // 
-            // nmea_messages_list_advanced_button
-            // 
-            this.nmea_messages_list_advanced_button.Location = new System.Drawing.Point(79, 19);
-            this.nmea_messages_list_advanced_button.Name = "nmea_messages_list_advanced_button";
-            this.nmea_messages_list_advanced_button.Size = new System.Drawing.Size(150, 23);
-            this.nmea_messages_list_advanced_button.TabIndex = 8;
-            this.nmea_messages_list_advanced_button.Text = "Расширенные настройки";
-            this.nmea_messages_list_advanced_button.UseVisualStyleBackColor = true;
-            this.nmea_messages_list_advanced_button.Click += new System.EventHandler(this.nmea_messages_list_advanced_button_Click);
-            // 
-            // st_messages_button
-            // 
-            this.st_messages_button.Enabled = false;
-            this.st_messages_button.Location = new System.Drawing.Point(129, 104);
-            this.st_messages_button.Name = "st_messages_button";
-            this.st_messages_button.Size = new System.Drawing.Size(100, 23);
-            this.st_messages_button.TabIndex = 9;
-            this.st_messages_button.Text = "Сообщения ST";
-            this.st_messages_button.UseVisualStyleBackColor = true;
-            this.st_messages_button.Visible = false;
-            this.st_messages_button.Click += new System.EventHandler(this.st_messages_button_Click);
-            // 
-            // zda_checkBox
-            // 
-            this.zda_checkBox.AutoSize = true;
-            this.zda_checkBox.Location = new System.Drawing.Point(6, 180);
-            this.zda_checkBox.Name = "zda_checkBox";
-            this.zda_checkBox.Size = new System.Drawing.Size(48, 17);
-            this.zda_checkBox.TabIndex = 7;
-            this.zda_checkBox.Text = "ZDA";
-            this.zda_checkBox.UseVisualStyleBackColor = true;
-            this.zda_checkBox.CheckedChanged += new System.EventHandler(this.UpdateMessagesListMask0State);
-            // 
-            // gll_checkBox
-            // 
-            this.gll_checkBox.AutoSize = true;
-            this.gll_checkBox.Location = new System.Drawing.Point(6, 157);
-            this.gll_checkBox.Name = "gll_checkBox";
-            this.gll_checkBox.Size = new System.Drawing.Size(46, 17);
-            this.gll_checkBox.TabIndex = 6;
-            this.gll_checkBox.Text = "GLL";
-            this.gll_checkBox.UseVisualStyleBackColor = true;
-            this.gll_checkBox.CheckedChanged += new System.EventHandler(this.UpdateMessagesListMask0State);
-            // 
-            // gsv_checkBox
-            // 
-            this.gsv_checkBox.AutoSize = true;
-            this.gsv_checkBox.Location = new System.Drawing.Point(6, 134);
-            this.gsv_checkBox.Name = "gsv_checkBox";
-            this.gsv_checkBox.Size = new System.Drawing.Size(48, 17);
-            this.gsv_checkBox.TabIndex = 5;
-            this.gsv_checkBox.Text = "GSV";
-            this.gsv_checkBox.UseVisualStyleBackColor = true;
-            this.gsv_checkBox.CheckedChanged += new System.EventHandler(this.UpdateMessagesListMask0State);
-            // 
-            // rmc_checkBox
-            // 
-            this.rmc_checkBox.AutoSize = true;
-            this.rmc_checkBox.Location = new System.Drawing.Point(6, 111);
-            this.rmc_checkBox.Name = "rmc_checkBox";
-            this.rmc_checkBox.Size = new System.Drawing.Size(50, 17);
-            this.rmc_checkBox.TabIndex = 4;
-            this.rmc_checkBox.Text = "RMC";
-            this.rmc_checkBox.UseVisualStyleBackColor = true;
-            this.rmc_checkBox.CheckedChanged += new System.EventHandler(this.UpdateMessagesListMask0State);
-            // 
-            // vtg_checkBox
-            // 
-            this.vtg_checkBox.AutoSize = true;
-            this.vtg_checkBox.Location = new System.Drawing.Point(6, 88);
-            this.vtg_checkBox.Name = "vtg_checkBox";
-            this.vtg_checkBox.Size = new System.Drawing.Size(48, 17);
-            this.vtg_checkBox.TabIndex = 3;
-            this.vtg_checkBox.Text = "VTG";
-            this.vtg_checkBox.UseVisualStyleBackColor = true;
-            this.vtg_checkBox.CheckedChanged += new System.EventHandler(this.UpdateMessagesListMask0State);
-            // 
-            // gsa_checkBox
-            // 
-            this.gsa_checkBox.AutoSize = true;
-            this.gsa_checkBox.Location = new System.Drawing.Point(6, 65);
-            this.gsa_checkBox.Name = "gsa_checkBox";
-            this.gsa_checkBox.Size = new System.Drawing.Size(48, 17);
-            this.gsa_checkBox.TabIndex = 2;
-            this.gsa_checkBox.Text = "GSA";
-            this.gsa_checkBox.UseVisualStyleBackColor = true;
-            this.gsa_checkBox.CheckedChanged += new System.EventHandler(this.UpdateMessagesListMask0State);
-            // 
-            // gga_checkBox
-            // 
-            this.gga_checkBox.AutoSize = true;
-            this.gga_checkBox.Location = new System.Drawing.Point(6, 42);
-            this.gga_checkBox.Name = "gga_checkBox";
-            this.gga_checkBox.Size = new System.Drawing.Size(49, 17);
-            this.gga_checkBox.TabIndex = 1;
-            this.gga_checkBox.Text = "GGA";
-            this.gga_checkBox.UseVisualStyleBackColor = true;
-            this.gga_checkBox.CheckedChanged += new System.EventHandler(this.UpdateMessagesListMask0State);
-            // 
-            // gns_checkBox
-            // 
-            this.gns_checkBox.AutoSize = true;
-            this.gns_checkBox.Location = new System.Drawing.Point(6, 19);
-            this.gns_checkBox.Name = "gns_checkBox";
-            this.gns_checkBox.Size = new System.Drawing.Size(49, 17);
-            this.gns_checkBox.TabIndex = 0;
-            this.gns_checkBox.Text = "GNS";
-            this.gns_checkBox.UseVisualStyleBackColor = true;
-            this.gns_checkBox.CheckedChanged += new System.EventHandler(this.UpdateMessagesListMask0State);
-            // 
-            // nmea_messages_list_ask_button
-            // 
-            this.nmea_messages_list_ask_button.Location = new System.Drawing.Point(73, 181);
-            this.nmea_messages_list_ask_button.Name = "nmea_messages_list_ask_button";
-            this.nmea_messages_list_ask_button.Size = new System.Drawing.Size(75, 23);
-            this.nmea_messages_list_ask_button.TabIndex = 10;
-            this.nmea_messages_list_ask_button.Text = "Запросить";
-            this.nmea_messages_list_ask_button.UseVisualStyleBackColor = true;
-            this.nmea_messages_list_ask_button.Click += new System.EventHandler(this.nmea_messages_list_ask_button_Click);
-            // 
-            // nmea_messages_list_send_button
-            // 
-            this.nmea_messages_list_send_button.Location = new System.Drawing.Point(154, 181);
-            this.nmea_messages_list_send_button.Name = "nmea_messages_list_send_button";
-            this.nmea_messages_list_send_button.Size = new System.Drawing.Size(75, 23);
-            this.nmea_messages_list_send_button.TabIndex = 11;
-            this.nmea_messages_list_send_button.Text = "Установить";
-            this.nmea_messages_list_send_button.UseVisualStyleBackColor = true;
-            this.nmea_messages_list_send_button.Click += new System.EventHandler(this.nmea_messages_list_send_button_Click);
-            // 
-            // path_log_tabPage
-            // 
-            this.path_log_tabPage.Controls.Add(this.path_log_chart_start_point_groupBox);
-            this.path_log_tabPage.Controls.Add(this.missed_points_number_value_label);
-            this.path_log_tabPage.Controls.Add(this.missed_points_number_name_label);
-            this.path_log_tabPage.Controls.Add(this.path_calculation_message_type_groupBox);
-            this.path_log_tabPage.Controls.Add(this.path_length_value_label);
-            this.path_log_tabPage.Controls.Add(this.path_length_name_label);
-            this.path_log_tabPage.Controls.Add(this.log_path_load_from_file_button);
-            this.path_log_tabPage.Controls.Add(this.invalid_points_number_value_label);
-            this.path_log_tabPage.Controls.Add(this.invalid_points_number_name_label);
-            this.path_log_tabPage.Controls.Add(this.valid_points_number_value_label);
-            this.path_log_tabPage.Controls.Add(this.valid_points_number_name_label);
-            this.path_log_tabPage.Controls.Add(this.path_log_scale_label);
-            this.path_log_tabPage.Controls.Add(this.clear_path_log_button);
-            this.path_log_tabPage.Controls.Add(this.path_log_chart);
-            this.path_log_tabPage.Controls.Add(this.path_log_scale_comboBox);
-            this.main_helpProvider.SetHelpKeyword(this.path_log_tabPage, "Путь");
-            this.main_helpProvider.SetHelpNavigator(this.path_log_tabPage, System.Windows.Forms.HelpNavigator.KeywordIndex);
-            this.path_log_tabPage.Location = new System.Drawing.Point(4, 22);
-            this.path_log_tabPage.Name = "path_log_tabPage";
-            this.main_helpProvider.SetShowHelp(this.path_log_tabPage, true);
-            this.path_log_tabPage.Size = new System.Drawing.Size(670, 216);
-            this.path_log_tabPage.TabIndex = 6;
-            this.path_log_tabPage.Text = "Путь";
-            this.path_log_tabPage.UseVisualStyleBackColor = true;
-            // 
-            // path_log_chart_start_point_groupBox
-            // 
-            this.path_log_chart_start_point_groupBox.Controls.Add(this.path_log_is_use_chart_start_point_checkBox);
-            this.path_log_chart_start_point_groupBox.Controls.Add(this.path_log_start_point_set_current_button);
-            this.path_log_chart_start_point_groupBox.Controls.Add(this.path_log_start_point_longitude_numericUpDown);
-            this.path_log_chart_start_point_groupBox.Controls.Add(this.path_log_start_point_longitude_label);
-            this.path_log_chart_start_point_groupBox.Controls.Add(this.path_log_start_point_latitude_numericUpDown);
-            this.path_log_chart_start_point_groupBox.Controls.Add(this.path_log_start_point_latitude_label);
-            this.path_log_chart_start_point_groupBox.Location = new System.Drawing.Point(487, 74);
-            this.path_log_chart_start_point_groupBox.Name = "path_log_chart_start_point_groupBox";
-            this.path_log_chart_start_point_groupBox.Size = new System.Drawing.Size(180, 125);
-            this.path_log_chart_start_point_groupBox.TabIndex = 14;
-            this.path_log_chart_start_point_groupBox.TabStop = false;
-            this.path_log_chart_start_point_groupBox.Text = "Начальная точка на графике:";
-            // 
-            // path_log_is_use_chart_start_point_checkBox
-            // 
-            this.path_log_is_use_chart_start_point_checkBox.AutoSize = true;
-            this.path_log_is_use_chart_start_point_checkBox.Checked = global::garlavex.Properties.Settings.Default.path_log_is_use_chart_start_point;
-            this.path_log_is_use_chart_start_point_checkBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", global::garlavex.Properties.Settings.Default, "path_log_is_use_chart_start_point", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.path_log_is_use_chart_start_point_checkBox.Location = new System.Drawing.Point(6, 19);
-            this.path_log_is_use_chart_start_point_checkBox.Name = "path_log_is_use_chart_start_point_checkBox";
-            this.path_log_is_use_chart_start_point_checkBox.Size = new System.Drawing.Size(132, 17);
-            this.path_log_is_use_chart_start_point_checkBox.TabIndex = 0;
-            this.path_log_is_use_chart_start_point_checkBox.Text = "Задать первую точку";
-            this.path_log_is_use_chart_start_point_checkBox.UseVisualStyleBackColor = true;
-            this.path_log_is_use_chart_start_point_checkBox.CheckedChanged += new System.EventHandler(this.path_log_is_use_chart_start_point_checkBox_CheckedChanged);
-            // 
-            // path_log_start_point_set_current_button
-            // 
-            this.path_log_start_point_set_current_button.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.path_log_start_point_set_current_button.Location = new System.Drawing.Point(75, 96);
-            this.path_log_start_point_set_current_button.Name = "path_log_start_point_set_current_button";
-            this.path_log_start_point_set_current_button.Size = new System.Drawing.Size(100, 23);
-            this.path_log_start_point_set_current_button.TabIndex = 5;
-            this.path_log_start_point_set_current_button.Text = "Текущая точка";
-            this.path_log_start_point_set_current_button.UseVisualStyleBackColor = true;
-            this.path_log_start_point_set_current_button.Click += new System.EventHandler(this.path_log_start_point_set_current_button_Click);
-            // 
-            // path_log_start_point_longitude_numericUpDown
-            // 
-            this.path_log_start_point_longitude_numericUpDown.DataBindings.Add(new System.Windows.Forms.Binding("Value", global::garlavex.Properties.Settings.Default, "path_log_chart_start_point_longitude", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.path_log_start_point_longitude_numericUpDown.DecimalPlaces = 10;
-            this.path_log_start_point_longitude_numericUpDown.Location = new System.Drawing.Point(65, 68);
-            this.path_log_start_point_longitude_numericUpDown.Maximum = new decimal(new int[] {
-            180,
+			chartArea1.AxisX.Interval = 1D;
+			chartArea1.AxisX.LabelAutoFitMinFontSize = 5;
+			chartArea1.AxisX.LabelAutoFitStyle = ((System.Windows.Forms.DataVisualization.Charting.LabelAutoFitStyles)(((((((System.Windows.Forms.DataVisualization.Charting.LabelAutoFitStyles.IncreaseFont | System.Windows.Forms.DataVisualization.Charting.LabelAutoFitStyles.DecreaseFont) 
+            | System.Windows.Forms.DataVisualization.Charting.LabelAutoFitStyles.StaggeredLabels) 
+            | System.Windows.Forms.DataVisualization.Charting.LabelAutoFitStyles.LabelsAngleStep30) 
+            | System.Windows.Forms.DataVisualization.Charting.LabelAutoFitStyles.LabelsAngleStep45) 
+            | System.Windows.Forms.DataVisualization.Charting.LabelAutoFitStyles.LabelsAngleStep90) 
+            | System.Windows.Forms.DataVisualization.Charting.LabelAutoFitStyles.WordWrap)));
+			chartArea1.AxisX.LabelStyle.IsEndLabelVisible = false;
+			chartArea1.AxisX.MajorGrid.Enabled = false;
+			chartArea1.AxisX.MajorGrid.LineDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.Dot;
+			chartArea1.AxisY.MajorGrid.LineDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.Dot;
+			chartArea1.AxisY.Maximum = 65D;
+			chartArea1.AxisY.Title = "ГЛОНАСС";
+			chartArea1.Name = "glonass_ChartArea";
+			chartArea1.Visible = false;
+			chartArea2.AxisX.Interval = 1D;
+			chartArea2.AxisX.LabelAutoFitMinFontSize = 5;
+			chartArea2.AxisX.LabelAutoFitStyle = ((System.Windows.Forms.DataVisualization.Charting.LabelAutoFitStyles)((((System.Windows.Forms.DataVisualization.Charting.LabelAutoFitStyles.IncreaseFont | System.Windows.Forms.DataVisualization.Charting.LabelAutoFitStyles.DecreaseFont) 
+            | System.Windows.Forms.DataVisualization.Charting.LabelAutoFitStyles.LabelsAngleStep30) 
+            | System.Windows.Forms.DataVisualization.Charting.LabelAutoFitStyles.WordWrap)));
+			chartArea2.AxisX.LabelStyle.Interval = 1D;
+			chartArea2.AxisX.LabelStyle.IsEndLabelVisible = false;
+			chartArea2.AxisX.MajorGrid.Enabled = false;
+			chartArea2.AxisX.MajorGrid.LineDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.Dot;
+			chartArea2.AxisY.MajorGrid.LineDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.Dot;
+			chartArea2.AxisY.Maximum = 65D;
+			chartArea2.AxisY.Title = "GPS";
+			chartArea2.Name = "gps_ChartArea";
+			chartArea2.Visible = false;
+			chartArea3.AxisX.Interval = 1D;
+			chartArea3.AxisX.LabelAutoFitMinFontSize = 5;
+			chartArea3.AxisX.MajorGrid.Enabled = false;
+			chartArea3.AxisX.MajorGrid.LineDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.Dot;
+			chartArea3.AxisY.Interval = 10D;
+			chartArea3.AxisY.IsLabelAutoFit = false;
+			chartArea3.AxisY.LabelStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			chartArea3.AxisY.MajorGrid.LineDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.Dot;
+			chartArea3.AxisY.Maximum = 65D;
+			chartArea3.AxisY.Minimum = 0D;
+			chartArea3.Name = "general_ChartArea";
+			this.main_chart.ChartAreas.Add(chartArea1);
+			this.main_chart.ChartAreas.Add(chartArea2);
+			this.main_chart.ChartAreas.Add(chartArea3);
+			legend1.Alignment = System.Drawing.StringAlignment.Far;
+			legend1.Docking = System.Windows.Forms.DataVisualization.Charting.Docking.Top;
+			legend1.Name = "general_Legend";
+			this.main_chart.Legends.Add(legend1);
+			this.main_chart.Location = new System.Drawing.Point(12, 300);
+			this.main_chart.Name = "main_chart";
+			series1.ChartArea = "general_ChartArea";
+			series1.Color = System.Drawing.Color.Green;
+			series1.CustomProperties = "PointWidth=0.95";
+			series1.Legend = "general_Legend";
+			series1.LegendText = "ГЛОНАСС";
+			series1.Name = "glonass_Series";
+			series1.XValueType = System.Windows.Forms.DataVisualization.Charting.ChartValueType.Int32;
+			series1.YValueType = System.Windows.Forms.DataVisualization.Charting.ChartValueType.Int32;
+			series2.ChartArea = "general_ChartArea";
+			series2.Color = System.Drawing.Color.Red;
+			series2.CustomProperties = "PointWidth=0.95";
+			series2.Legend = "general_Legend";
+			series2.LegendText = "GPS";
+			series2.Name = "gps_Series";
+			series2.XValueType = System.Windows.Forms.DataVisualization.Charting.ChartValueType.Int32;
+			series2.YValueType = System.Windows.Forms.DataVisualization.Charting.ChartValueType.Int32;
+			series3.ChartArea = "general_ChartArea";
+			series3.Color = System.Drawing.Color.Blue;
+			series3.CustomProperties = "PointWidth=0.95";
+			series3.Legend = "general_Legend";
+			series3.LegendText = "Galileo";
+			series3.Name = "galileo_Series";
+			series3.XValueType = System.Windows.Forms.DataVisualization.Charting.ChartValueType.Int32;
+			series3.YValueType = System.Windows.Forms.DataVisualization.Charting.ChartValueType.Int32;
+			this.main_chart.Series.Add(series1);
+			this.main_chart.Series.Add(series2);
+			this.main_chart.Series.Add(series3);
+			this.main_chart.Size = new System.Drawing.Size(510, 197);
+			this.main_chart.TabIndex = 2;
+			this.main_chart.Text = "main_chart";
+			// 
+			// main_menuStrip
+			// 
+			this.main_menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.file_toolStripMenuItem,
+            this.settings_toolStripMenuItem,
+            this.measurements_toolStripMenuItem,
+            this.control_toolStripMenuItem,
+            this.information_toolStripMenuItem});
+			this.main_menuStrip.Location = new System.Drawing.Point(0, 0);
+			this.main_menuStrip.Name = "main_menuStrip";
+			this.main_menuStrip.Size = new System.Drawing.Size(714, 24);
+			this.main_menuStrip.TabIndex = 0;
+			this.main_menuStrip.Text = "menuStrip1";
+			// 
+			// file_toolStripMenuItem
+			// 
+			this.file_toolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.exit_toolStripMenuItem});
+			this.file_toolStripMenuItem.Name = "file_toolStripMenuItem";
+			this.file_toolStripMenuItem.Size = new System.Drawing.Size(48, 20);
+			this.file_toolStripMenuItem.Text = "Файл";
+			// 
+			// exit_toolStripMenuItem
+			// 
+			this.exit_toolStripMenuItem.Name = "exit_toolStripMenuItem";
+			this.exit_toolStripMenuItem.Size = new System.Drawing.Size(108, 22);
+			this.exit_toolStripMenuItem.Text = "Выход";
+			this.exit_toolStripMenuItem.Click += new System.EventHandler(this.exit_toolStripMenuItem_Click);
+			// 
+			// settings_toolStripMenuItem
+			// 
+			this.settings_toolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.communication_settings_toolStripMenuItem,
+            this.timings_toolStripMenuItem,
+            this.google_earth_toolStripMenuItem,
+            this.obroria_assist_toolStripMenuItem,
+            this.logging_settings_toolStripMenuItem,
+            this.other_settings_toolStripMenuItem});
+			this.settings_toolStripMenuItem.Name = "settings_toolStripMenuItem";
+			this.settings_toolStripMenuItem.Size = new System.Drawing.Size(79, 20);
+			this.settings_toolStripMenuItem.Text = "Настройки";
+			// 
+			// communication_settings_toolStripMenuItem
+			// 
+			this.communication_settings_toolStripMenuItem.Name = "communication_settings_toolStripMenuItem";
+			this.communication_settings_toolStripMenuItem.Size = new System.Drawing.Size(151, 22);
+			this.communication_settings_toolStripMenuItem.Text = "Связь...";
+			this.communication_settings_toolStripMenuItem.Click += new System.EventHandler(this.communication_settings_toolStripMenuItem_Click);
+			// 
+			// timings_toolStripMenuItem
+			// 
+			this.timings_toolStripMenuItem.Name = "timings_toolStripMenuItem";
+			this.timings_toolStripMenuItem.Size = new System.Drawing.Size(151, 22);
+			this.timings_toolStripMenuItem.Text = "Задержки...";
+			this.timings_toolStripMenuItem.Click += new System.EventHandler(this.timings_toolStripMenuItem_Click);
+			// 
+			// google_earth_toolStripMenuItem
+			// 
+			this.google_earth_toolStripMenuItem.Name = "google_earth_toolStripMenuItem";
+			this.google_earth_toolStripMenuItem.Size = new System.Drawing.Size(151, 22);
+			this.google_earth_toolStripMenuItem.Text = "Google Earth...";
+			this.google_earth_toolStripMenuItem.Click += new System.EventHandler(this.google_earth_toolStripMenuItem_Click);
+			// 
+			// obroria_assist_toolStripMenuItem
+			// 
+			this.obroria_assist_toolStripMenuItem.Name = "obroria_assist_toolStripMenuItem";
+			this.obroria_assist_toolStripMenuItem.Size = new System.Drawing.Size(151, 22);
+			this.obroria_assist_toolStripMenuItem.Text = "Сигма assist...";
+			this.obroria_assist_toolStripMenuItem.Visible = false;
+			this.obroria_assist_toolStripMenuItem.Click += new System.EventHandler(this.obroria_assist_toolStripMenuItem_Click);
+			// 
+			// logging_settings_toolStripMenuItem
+			// 
+			this.logging_settings_toolStripMenuItem.Name = "logging_settings_toolStripMenuItem";
+			this.logging_settings_toolStripMenuItem.Size = new System.Drawing.Size(151, 22);
+			this.logging_settings_toolStripMenuItem.Text = "Лог-файлы...";
+			this.logging_settings_toolStripMenuItem.Click += new System.EventHandler(this.logging_settings_toolStripMenuItem_Click);
+			// 
+			// other_settings_toolStripMenuItem
+			// 
+			this.other_settings_toolStripMenuItem.Name = "other_settings_toolStripMenuItem";
+			this.other_settings_toolStripMenuItem.Size = new System.Drawing.Size(151, 22);
+			this.other_settings_toolStripMenuItem.Text = "Прочие...";
+			this.other_settings_toolStripMenuItem.Click += new System.EventHandler(this.other_settings_toolStripMenuItem_Click);
+			// 
+			// measurements_toolStripMenuItem
+			// 
+			this.measurements_toolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ttff_toolStripMenuItem,
+            this.deviations_toolStripMenuItem});
+			this.measurements_toolStripMenuItem.Name = "measurements_toolStripMenuItem";
+			this.measurements_toolStripMenuItem.Size = new System.Drawing.Size(81, 20);
+			this.measurements_toolStripMenuItem.Text = "Измерения";
+			// 
+			// ttff_toolStripMenuItem
+			// 
+			this.ttff_toolStripMenuItem.Name = "ttff_toolStripMenuItem";
+			this.ttff_toolStripMenuItem.Size = new System.Drawing.Size(150, 22);
+			this.ttff_toolStripMenuItem.Text = "TTFF...";
+			this.ttff_toolStripMenuItem.Click += new System.EventHandler(this.ttf_toolStripMenuItem_Click);
+			// 
+			// deviations_toolStripMenuItem
+			// 
+			this.deviations_toolStripMenuItem.Name = "deviations_toolStripMenuItem";
+			this.deviations_toolStripMenuItem.Size = new System.Drawing.Size(150, 22);
+			this.deviations_toolStripMenuItem.Text = "Отклонения...";
+			this.deviations_toolStripMenuItem.Click += new System.EventHandler(this.deviations_toolStripMenuItem_Click);
+			// 
+			// control_toolStripMenuItem
+			// 
+			this.control_toolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.commands_toolStripMenuItem,
+            this.fast_firmware_upgrade_toolStripMenuItem});
+			this.control_toolStripMenuItem.Name = "control_toolStripMenuItem";
+			this.control_toolStripMenuItem.Size = new System.Drawing.Size(85, 20);
+			this.control_toolStripMenuItem.Text = "Управление";
+			// 
+			// commands_toolStripMenuItem
+			// 
+			this.commands_toolStripMenuItem.Name = "commands_toolStripMenuItem";
+			this.commands_toolStripMenuItem.Size = new System.Drawing.Size(173, 22);
+			this.commands_toolStripMenuItem.Text = "Команды...";
+			this.commands_toolStripMenuItem.Click += new System.EventHandler(this.commands_toolStripMenuItem_Click);
+			// 
+			// fast_firmware_upgrade_toolStripMenuItem
+			// 
+			this.fast_firmware_upgrade_toolStripMenuItem.Name = "fast_firmware_upgrade_toolStripMenuItem";
+			this.fast_firmware_upgrade_toolStripMenuItem.Size = new System.Drawing.Size(173, 22);
+			this.fast_firmware_upgrade_toolStripMenuItem.Text = "Обновление ПО...";
+			this.fast_firmware_upgrade_toolStripMenuItem.Click += new System.EventHandler(this.fast_firmware_upgrade_toolStripMenuItem_Click);
+			// 
+			// information_toolStripMenuItem
+			// 
+			this.information_toolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.about_toolStripMenuItem,
+            this.help_toolStripMenuItem});
+			this.information_toolStripMenuItem.Name = "information_toolStripMenuItem";
+			this.information_toolStripMenuItem.Size = new System.Drawing.Size(65, 20);
+			this.information_toolStripMenuItem.Text = "Справка";
+			// 
+			// about_toolStripMenuItem
+			// 
+			this.about_toolStripMenuItem.Name = "about_toolStripMenuItem";
+			this.about_toolStripMenuItem.Size = new System.Drawing.Size(158, 22);
+			this.about_toolStripMenuItem.Text = "О программе...";
+			this.about_toolStripMenuItem.Click += new System.EventHandler(this.about_toolStripMenuItem_Click);
+			// 
+			// help_toolStripMenuItem
+			// 
+			this.help_toolStripMenuItem.Name = "help_toolStripMenuItem";
+			this.help_toolStripMenuItem.Size = new System.Drawing.Size(158, 22);
+			this.help_toolStripMenuItem.Text = "Помощь...";
+			this.help_toolStripMenuItem.Click += new System.EventHandler(this.help_toolStripMenuItem_Click);
+			// 
+			// start_button
+			// 
+			this.start_button.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.start_button.BackColor = System.Drawing.Color.Green;
+			this.start_button.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+			this.start_button.Location = new System.Drawing.Point(546, 474);
+			this.start_button.Name = "start_button";
+			this.start_button.Size = new System.Drawing.Size(75, 23);
+			this.start_button.TabIndex = 31;
+			this.start_button.Text = "Пуск";
+			this.start_button.UseVisualStyleBackColor = false;
+			this.start_button.Click += new System.EventHandler(this.start_button_Click);
+			// 
+			// stop_button
+			// 
+			this.stop_button.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+			this.stop_button.BackColor = System.Drawing.Color.DarkSalmon;
+			this.stop_button.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.stop_button.Enabled = false;
+			this.stop_button.Location = new System.Drawing.Point(627, 474);
+			this.stop_button.Name = "stop_button";
+			this.stop_button.Size = new System.Drawing.Size(75, 23);
+			this.stop_button.TabIndex = 32;
+			this.stop_button.Text = "Стоп";
+			this.stop_button.UseVisualStyleBackColor = false;
+			this.stop_button.Click += new System.EventHandler(this.stop_button_Click);
+			// 
+			// main_statusStrip
+			// 
+			this.main_statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.data_source_toolStripStatusLabel,
+            this.space_toolStripStatusLabel,
+            this.have_new_data_toolStripStatusLabel});
+			this.main_statusStrip.Location = new System.Drawing.Point(0, 500);
+			this.main_statusStrip.Name = "main_statusStrip";
+			this.main_statusStrip.ShowItemToolTips = true;
+			this.main_statusStrip.Size = new System.Drawing.Size(714, 22);
+			this.main_statusStrip.TabIndex = 4;
+			this.main_statusStrip.Text = "statusStrip1";
+			// 
+			// data_source_toolStripStatusLabel
+			// 
+			this.data_source_toolStripStatusLabel.Name = "data_source_toolStripStatusLabel";
+			this.data_source_toolStripStatusLabel.Size = new System.Drawing.Size(12, 17);
+			this.data_source_toolStripStatusLabel.Text = "-";
+			// 
+			// space_toolStripStatusLabel
+			// 
+			this.space_toolStripStatusLabel.Name = "space_toolStripStatusLabel";
+			this.space_toolStripStatusLabel.Size = new System.Drawing.Size(675, 17);
+			this.space_toolStripStatusLabel.Spring = true;
+			// 
+			// have_new_data_toolStripStatusLabel
+			// 
+			this.have_new_data_toolStripStatusLabel.Name = "have_new_data_toolStripStatusLabel";
+			this.have_new_data_toolStripStatusLabel.Size = new System.Drawing.Size(12, 17);
+			this.have_new_data_toolStripStatusLabel.Text = "-";
+			// 
+			// main_tabControl
+			// 
+			this.main_tabControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+			this.main_tabControl.Controls.Add(this.resets_tabPage);
+			this.main_tabControl.Controls.Add(this.data_direction_port_tabPage);
+			this.main_tabControl.Controls.Add(this.one_pps_tabPage);
+			this.main_tabControl.Controls.Add(this.sattelites_tabPage);
+			this.main_tabControl.Controls.Add(this.nmea_messages_list_tabPage);
+			this.main_tabControl.Controls.Add(this.path_log_tabPage);
+			this.main_tabControl.Controls.Add(this.accuracy_tabPage);
+			this.main_tabControl.Controls.Add(this.differential_mode_tabPage);
+			this.main_tabControl.Controls.Add(this.agps_tabPage);
+			this.main_tabControl.Controls.Add(this.parameters_tabPage);
+			this.main_tabControl.Controls.Add(this.lpwfi_tabPage);
+			this.main_tabControl.Controls.Add(this.position_hold_tabPage);
+			this.main_tabControl.Controls.Add(this.other_tabPage);
+			this.main_helpProvider.SetHelpKeyword(this.main_tabControl, "");
+			this.main_tabControl.Location = new System.Drawing.Point(6, 19);
+			this.main_tabControl.Name = "main_tabControl";
+			this.main_tabControl.SelectedIndex = 0;
+			this.main_helpProvider.SetShowHelp(this.main_tabControl, true);
+			this.main_tabControl.Size = new System.Drawing.Size(678, 242);
+			this.main_tabControl.TabIndex = 0;
+			this.main_tabControl.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.main_tabControl_HelpRequested);
+			// 
+			// resets_tabPage
+			// 
+			this.resets_tabPage.Controls.Add(this.calculate_ttff_button);
+			this.resets_tabPage.Controls.Add(this.obroria_assist_load_button);
+			this.resets_tabPage.Controls.Add(this.reset_button);
+			this.resets_tabPage.Controls.Add(this.ttf_value_label);
+			this.resets_tabPage.Controls.Add(this.ttf_name_label);
+			this.resets_tabPage.Controls.Add(this.cold_restart_groupBox);
+			this.resets_tabPage.Controls.Add(this.restart_button);
+			this.resets_tabPage.Controls.Add(this.warm_restart_button);
+			this.resets_tabPage.Controls.Add(this.hot_restart_button);
+			this.main_helpProvider.SetHelpKeyword(this.resets_tabPage, "Перезапуск");
+			this.main_helpProvider.SetHelpNavigator(this.resets_tabPage, System.Windows.Forms.HelpNavigator.KeywordIndex);
+			this.main_helpProvider.SetHelpString(this.resets_tabPage, "");
+			this.resets_tabPage.Location = new System.Drawing.Point(4, 22);
+			this.resets_tabPage.Name = "resets_tabPage";
+			this.resets_tabPage.Padding = new System.Windows.Forms.Padding(3);
+			this.main_helpProvider.SetShowHelp(this.resets_tabPage, true);
+			this.resets_tabPage.Size = new System.Drawing.Size(670, 216);
+			this.resets_tabPage.TabIndex = 0;
+			this.resets_tabPage.Text = "Перезапуск";
+			this.resets_tabPage.UseVisualStyleBackColor = true;
+			// 
+			// calculate_ttff_button
+			// 
+			this.calculate_ttff_button.Location = new System.Drawing.Point(170, 190);
+			this.calculate_ttff_button.Name = "calculate_ttff_button";
+			this.calculate_ttff_button.Size = new System.Drawing.Size(100, 23);
+			this.calculate_ttff_button.TabIndex = 7;
+			this.calculate_ttff_button.Text = "Считаем TTFF";
+			this.calculate_ttff_button.UseVisualStyleBackColor = true;
+			this.calculate_ttff_button.Click += new System.EventHandler(this.calculate_ttff_button_Click);
+			// 
+			// obroria_assist_load_button
+			// 
+			this.obroria_assist_load_button.Enabled = false;
+			this.obroria_assist_load_button.Location = new System.Drawing.Point(494, 187);
+			this.obroria_assist_load_button.Name = "obroria_assist_load_button";
+			this.obroria_assist_load_button.Size = new System.Drawing.Size(170, 23);
+			this.obroria_assist_load_button.TabIndex = 8;
+			this.obroria_assist_load_button.Text = "Использовать \"Сигма Assist\"";
+			this.obroria_assist_load_button.UseVisualStyleBackColor = true;
+			this.obroria_assist_load_button.Visible = false;
+			this.obroria_assist_load_button.Click += new System.EventHandler(this.obroria_assist_load_button_Click);
+			// 
+			// reset_button
+			// 
+			this.reset_button.Location = new System.Drawing.Point(6, 161);
+			this.reset_button.Name = "reset_button";
+			this.reset_button.Size = new System.Drawing.Size(75, 23);
+			this.reset_button.TabIndex = 3;
+			this.reset_button.Text = "Сброс";
+			this.reset_button.UseVisualStyleBackColor = true;
+			this.reset_button.Click += new System.EventHandler(this.reset_button_Click);
+			// 
+			// ttf_value_label
+			// 
+			this.ttf_value_label.AutoSize = true;
+			this.ttf_value_label.Location = new System.Drawing.Point(48, 195);
+			this.ttf_value_label.Name = "ttf_value_label";
+			this.ttf_value_label.Size = new System.Drawing.Size(16, 13);
+			this.ttf_value_label.TabIndex = 6;
+			this.ttf_value_label.Text = " - ";
+			// 
+			// ttf_name_label
+			// 
+			this.ttf_name_label.AutoSize = true;
+			this.ttf_name_label.Location = new System.Drawing.Point(6, 195);
+			this.ttf_name_label.Name = "ttf_name_label";
+			this.ttf_name_label.Size = new System.Drawing.Size(36, 13);
+			this.ttf_name_label.TabIndex = 5;
+			this.ttf_name_label.Text = "TTFF:";
+			// 
+			// cold_restart_groupBox
+			// 
+			this.cold_restart_groupBox.Controls.Add(this.cold_restart_is_use_obroria_assist_checkBox);
+			this.cold_restart_groupBox.Controls.Add(this.cold_restart_use_mask_checkBox);
+			this.cold_restart_groupBox.Controls.Add(this.cold_restart_mask_groupBox);
+			this.cold_restart_groupBox.Controls.Add(this.cold_restart_button);
+			this.cold_restart_groupBox.Location = new System.Drawing.Point(6, 35);
+			this.cold_restart_groupBox.Name = "cold_restart_groupBox";
+			this.cold_restart_groupBox.Size = new System.Drawing.Size(555, 120);
+			this.cold_restart_groupBox.TabIndex = 2;
+			this.cold_restart_groupBox.TabStop = false;
+			this.cold_restart_groupBox.Text = "Параметры холодного перезапуска:";
+			// 
+			// cold_restart_is_use_obroria_assist_checkBox
+			// 
+			this.cold_restart_is_use_obroria_assist_checkBox.AutoSize = true;
+			this.cold_restart_is_use_obroria_assist_checkBox.Location = new System.Drawing.Point(376, 23);
+			this.cold_restart_is_use_obroria_assist_checkBox.Name = "cold_restart_is_use_obroria_assist_checkBox";
+			this.cold_restart_is_use_obroria_assist_checkBox.Size = new System.Drawing.Size(173, 17);
+			this.cold_restart_is_use_obroria_assist_checkBox.TabIndex = 2;
+			this.cold_restart_is_use_obroria_assist_checkBox.Text = "Использовать \"Сигма assist\"";
+			this.cold_restart_is_use_obroria_assist_checkBox.UseVisualStyleBackColor = true;
+			this.cold_restart_is_use_obroria_assist_checkBox.Visible = false;
+			// 
+			// cold_restart_use_mask_checkBox
+			// 
+			this.cold_restart_use_mask_checkBox.AutoSize = true;
+			this.cold_restart_use_mask_checkBox.Location = new System.Drawing.Point(87, 23);
+			this.cold_restart_use_mask_checkBox.Name = "cold_restart_use_mask_checkBox";
+			this.cold_restart_use_mask_checkBox.Size = new System.Drawing.Size(133, 17);
+			this.cold_restart_use_mask_checkBox.TabIndex = 1;
+			this.cold_restart_use_mask_checkBox.Text = "Использовать маску";
+			this.cold_restart_use_mask_checkBox.UseVisualStyleBackColor = true;
+			// 
+			// cold_restart_mask_groupBox
+			// 
+			this.cold_restart_mask_groupBox.Controls.Add(this.clear_utc_checkBox);
+			this.cold_restart_mask_groupBox.Controls.Add(this.nvm_swap_checkBox);
+			this.cold_restart_mask_groupBox.Controls.Add(this.clear_almanac_checkBox);
+			this.cold_restart_mask_groupBox.Controls.Add(this.clear_time_checkBox);
+			this.cold_restart_mask_groupBox.Controls.Add(this.clear_ephemeris_checkBox);
+			this.cold_restart_mask_groupBox.Controls.Add(this.clear_position_checkBox);
+			this.cold_restart_mask_groupBox.Location = new System.Drawing.Point(6, 48);
+			this.cold_restart_mask_groupBox.Name = "cold_restart_mask_groupBox";
+			this.cold_restart_mask_groupBox.Size = new System.Drawing.Size(543, 65);
+			this.cold_restart_mask_groupBox.TabIndex = 3;
+			this.cold_restart_mask_groupBox.TabStop = false;
+			this.cold_restart_mask_groupBox.Text = "Маска:";
+			// 
+			// clear_utc_checkBox
+			// 
+			this.clear_utc_checkBox.AutoSize = true;
+			this.clear_utc_checkBox.Location = new System.Drawing.Point(138, 42);
+			this.clear_utc_checkBox.Name = "clear_utc_checkBox";
+			this.clear_utc_checkBox.Size = new System.Drawing.Size(99, 17);
+			this.clear_utc_checkBox.TabIndex = 5;
+			this.clear_utc_checkBox.Text = "Сбросить UTC";
+			this.clear_utc_checkBox.UseVisualStyleBackColor = true;
+			// 
+			// nvm_swap_checkBox
+			// 
+			this.nvm_swap_checkBox.AutoSize = true;
+			this.nvm_swap_checkBox.Location = new System.Drawing.Point(6, 42);
+			this.nvm_swap_checkBox.Name = "nvm_swap_checkBox";
+			this.nvm_swap_checkBox.Size = new System.Drawing.Size(121, 17);
+			this.nvm_swap_checkBox.TabIndex = 4;
+			this.nvm_swap_checkBox.Text = "Переключить NVM";
+			this.nvm_swap_checkBox.UseVisualStyleBackColor = true;
+			// 
+			// clear_almanac_checkBox
+			// 
+			this.clear_almanac_checkBox.AutoSize = true;
+			this.clear_almanac_checkBox.Location = new System.Drawing.Point(6, 19);
+			this.clear_almanac_checkBox.Name = "clear_almanac_checkBox";
+			this.clear_almanac_checkBox.Size = new System.Drawing.Size(126, 17);
+			this.clear_almanac_checkBox.TabIndex = 0;
+			this.clear_almanac_checkBox.Text = "Сбросить альманах";
+			this.clear_almanac_checkBox.UseVisualStyleBackColor = true;
+			// 
+			// clear_time_checkBox
+			// 
+			this.clear_time_checkBox.AutoSize = true;
+			this.clear_time_checkBox.Checked = true;
+			this.clear_time_checkBox.CheckState = System.Windows.Forms.CheckState.Checked;
+			this.clear_time_checkBox.Location = new System.Drawing.Point(425, 19);
+			this.clear_time_checkBox.Name = "clear_time_checkBox";
+			this.clear_time_checkBox.Size = new System.Drawing.Size(109, 17);
+			this.clear_time_checkBox.TabIndex = 3;
+			this.clear_time_checkBox.Text = "Сбросить время";
+			this.clear_time_checkBox.UseVisualStyleBackColor = true;
+			// 
+			// clear_ephemeris_checkBox
+			// 
+			this.clear_ephemeris_checkBox.AutoSize = true;
+			this.clear_ephemeris_checkBox.Checked = true;
+			this.clear_ephemeris_checkBox.CheckState = System.Windows.Forms.CheckState.Checked;
+			this.clear_ephemeris_checkBox.Location = new System.Drawing.Point(138, 19);
+			this.clear_ephemeris_checkBox.Name = "clear_ephemeris_checkBox";
+			this.clear_ephemeris_checkBox.Size = new System.Drawing.Size(137, 17);
+			this.clear_ephemeris_checkBox.TabIndex = 1;
+			this.clear_ephemeris_checkBox.Text = "Сбросить эфемериды";
+			this.clear_ephemeris_checkBox.UseVisualStyleBackColor = true;
+			// 
+			// clear_position_checkBox
+			// 
+			this.clear_position_checkBox.AutoSize = true;
+			this.clear_position_checkBox.Checked = true;
+			this.clear_position_checkBox.CheckState = System.Windows.Forms.CheckState.Checked;
+			this.clear_position_checkBox.Location = new System.Drawing.Point(281, 19);
+			this.clear_position_checkBox.Name = "clear_position_checkBox";
+			this.clear_position_checkBox.Size = new System.Drawing.Size(138, 17);
+			this.clear_position_checkBox.TabIndex = 2;
+			this.clear_position_checkBox.Text = "Сбросить координаты";
+			this.clear_position_checkBox.UseVisualStyleBackColor = true;
+			// 
+			// cold_restart_button
+			// 
+			this.cold_restart_button.Location = new System.Drawing.Point(6, 19);
+			this.cold_restart_button.Name = "cold_restart_button";
+			this.cold_restart_button.Size = new System.Drawing.Size(75, 23);
+			this.cold_restart_button.TabIndex = 0;
+			this.cold_restart_button.Text = "Холодный";
+			this.cold_restart_button.UseVisualStyleBackColor = true;
+			this.cold_restart_button.Click += new System.EventHandler(this.cold_restart_button_Click);
+			// 
+			// restart_button
+			// 
+			this.restart_button.Location = new System.Drawing.Point(87, 161);
+			this.restart_button.Name = "restart_button";
+			this.restart_button.Size = new System.Drawing.Size(85, 23);
+			this.restart_button.TabIndex = 4;
+			this.restart_button.Text = "Перезапуск";
+			this.restart_button.UseVisualStyleBackColor = true;
+			this.restart_button.Click += new System.EventHandler(this.restart_button_Click);
+			// 
+			// warm_restart_button
+			// 
+			this.warm_restart_button.Location = new System.Drawing.Point(87, 6);
+			this.warm_restart_button.Name = "warm_restart_button";
+			this.warm_restart_button.Size = new System.Drawing.Size(75, 23);
+			this.warm_restart_button.TabIndex = 1;
+			this.warm_restart_button.Text = "Теплый";
+			this.warm_restart_button.UseVisualStyleBackColor = true;
+			this.warm_restart_button.Click += new System.EventHandler(this.warm_restart_button_Click);
+			// 
+			// hot_restart_button
+			// 
+			this.hot_restart_button.Location = new System.Drawing.Point(6, 6);
+			this.hot_restart_button.Name = "hot_restart_button";
+			this.hot_restart_button.Size = new System.Drawing.Size(75, 23);
+			this.hot_restart_button.TabIndex = 0;
+			this.hot_restart_button.Text = "Горячий";
+			this.hot_restart_button.UseVisualStyleBackColor = true;
+			this.hot_restart_button.Click += new System.EventHandler(this.hot_restart_button_Click);
+			// 
+			// data_direction_port_tabPage
+			// 
+			this.data_direction_port_tabPage.Controls.Add(this.gnss_fix_rate_groupBox);
+			this.data_direction_port_tabPage.Controls.Add(this.data_direction_groupBox);
+			this.data_direction_port_tabPage.Controls.Add(this.nmea_speed_config_groupBox);
+			this.data_direction_port_tabPage.Controls.Add(this.save_0_button);
+			this.main_helpProvider.SetHelpKeyword(this.data_direction_port_tabPage, "Вывод данных");
+			this.main_helpProvider.SetHelpNavigator(this.data_direction_port_tabPage, System.Windows.Forms.HelpNavigator.KeywordIndex);
+			this.data_direction_port_tabPage.Location = new System.Drawing.Point(4, 22);
+			this.data_direction_port_tabPage.Name = "data_direction_port_tabPage";
+			this.data_direction_port_tabPage.Padding = new System.Windows.Forms.Padding(3);
+			this.main_helpProvider.SetShowHelp(this.data_direction_port_tabPage, true);
+			this.data_direction_port_tabPage.Size = new System.Drawing.Size(670, 216);
+			this.data_direction_port_tabPage.TabIndex = 1;
+			this.data_direction_port_tabPage.Text = "Вывод данных";
+			this.data_direction_port_tabPage.UseVisualStyleBackColor = true;
+			this.data_direction_port_tabPage.Enter += new System.EventHandler(this.data_direction_port_tabPage_Enter);
+			// 
+			// gnss_fix_rate_groupBox
+			// 
+			this.gnss_fix_rate_groupBox.Controls.Add(this.gnss_fix_rate_get_button);
+			this.gnss_fix_rate_groupBox.Controls.Add(this.gnss_fix_rate_sec_label);
+			this.gnss_fix_rate_groupBox.Controls.Add(this.gnss_fix_rate_set_button);
+			this.gnss_fix_rate_groupBox.Controls.Add(this.gnss_fix_rate_numericUpDown);
+			this.gnss_fix_rate_groupBox.Controls.Add(this.gnss_fix_rate_label);
+			this.gnss_fix_rate_groupBox.Location = new System.Drawing.Point(352, 6);
+			this.gnss_fix_rate_groupBox.Name = "gnss_fix_rate_groupBox";
+			this.gnss_fix_rate_groupBox.Size = new System.Drawing.Size(312, 50);
+			this.gnss_fix_rate_groupBox.TabIndex = 4;
+			this.gnss_fix_rate_groupBox.TabStop = false;
+			this.gnss_fix_rate_groupBox.Text = "Период выдачи решения:";
+			// 
+			// gnss_fix_rate_get_button
+			// 
+			this.gnss_fix_rate_get_button.Location = new System.Drawing.Point(150, 16);
+			this.gnss_fix_rate_get_button.Name = "gnss_fix_rate_get_button";
+			this.gnss_fix_rate_get_button.Size = new System.Drawing.Size(75, 23);
+			this.gnss_fix_rate_get_button.TabIndex = 8;
+			this.gnss_fix_rate_get_button.Text = "Запросить";
+			this.gnss_fix_rate_get_button.UseVisualStyleBackColor = true;
+			this.gnss_fix_rate_get_button.Click += new System.EventHandler(this.gnss_fix_rate_get_button_Click);
+			// 
+			// gnss_fix_rate_sec_label
+			// 
+			this.gnss_fix_rate_sec_label.AutoSize = true;
+			this.gnss_fix_rate_sec_label.Location = new System.Drawing.Point(116, 22);
+			this.gnss_fix_rate_sec_label.Name = "gnss_fix_rate_sec_label";
+			this.gnss_fix_rate_sec_label.Size = new System.Drawing.Size(28, 13);
+			this.gnss_fix_rate_sec_label.TabIndex = 7;
+			this.gnss_fix_rate_sec_label.Text = "сек.";
+			// 
+			// gnss_fix_rate_set_button
+			// 
+			this.gnss_fix_rate_set_button.Location = new System.Drawing.Point(231, 16);
+			this.gnss_fix_rate_set_button.Name = "gnss_fix_rate_set_button";
+			this.gnss_fix_rate_set_button.Size = new System.Drawing.Size(75, 23);
+			this.gnss_fix_rate_set_button.TabIndex = 9;
+			this.gnss_fix_rate_set_button.Text = "Установить";
+			this.gnss_fix_rate_set_button.UseVisualStyleBackColor = true;
+			this.gnss_fix_rate_set_button.Click += new System.EventHandler(this.gnss_fix_rate_set_button_Click);
+			// 
+			// gnss_fix_rate_numericUpDown
+			// 
+			this.gnss_fix_rate_numericUpDown.DecimalPlaces = 1;
+			this.gnss_fix_rate_numericUpDown.Increment = new decimal(new int[] {
+            1,
+            0,
+            0,
+            65536});
+			this.gnss_fix_rate_numericUpDown.Location = new System.Drawing.Point(60, 19);
+			this.gnss_fix_rate_numericUpDown.Maximum = new decimal(new int[] {
+            600,
             0,
             0,
             0});
-            this.path_log_start_point_longitude_numericUpDown.Minimum = new decimal(new int[] {
-            180,
+			this.gnss_fix_rate_numericUpDown.Minimum = new decimal(new int[] {
+            1,
             0,
             0,
-            -2147483648});
-            this.path_log_start_point_longitude_numericUpDown.Name = "path_log_start_point_longitude_numericUpDown";
-            this.path_log_start_point_longitude_numericUpDown.Size = new System.Drawing.Size(100, 20);
-            this.path_log_start_point_longitude_numericUpDown.TabIndex = 4;
-            this.path_log_start_point_longitude_numericUpDown.Value = global::garlavex.Properties.Settings.Default.path_log_chart_start_point_longitude;
-            // 
-            // path_log_start_point_longitude_label
-            // 
-            this.path_log_start_point_longitude_label.AutoSize = true;
-            this.path_log_start_point_longitude_label.Location = new System.Drawing.Point(6, 70);
-            this.path_log_start_point_longitude_label.Name = "path_log_start_point_longitude_label";
-            this.path_log_start_point_longitude_label.Size = new System.Drawing.Size(53, 13);
-            this.path_log_start_point_longitude_label.TabIndex = 3;
-            this.path_log_start_point_longitude_label.Text = "Долгота:";
-            // 
-            // path_log_start_point_latitude_numericUpDown
-            // 
-            this.path_log_start_point_latitude_numericUpDown.DataBindings.Add(new System.Windows.Forms.Binding("Value", global::garlavex.Properties.Settings.Default, "path_log_chart_start_point_latitude", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.path_log_start_point_latitude_numericUpDown.DecimalPlaces = 10;
-            this.path_log_start_point_latitude_numericUpDown.Location = new System.Drawing.Point(65, 42);
-            this.path_log_start_point_latitude_numericUpDown.Maximum = new decimal(new int[] {
-            90,
+            65536});
+			this.gnss_fix_rate_numericUpDown.Name = "gnss_fix_rate_numericUpDown";
+			this.gnss_fix_rate_numericUpDown.Size = new System.Drawing.Size(50, 20);
+			this.gnss_fix_rate_numericUpDown.TabIndex = 6;
+			this.gnss_fix_rate_numericUpDown.Value = new decimal(new int[] {
+            1,
             0,
             0,
             0});
-            this.path_log_start_point_latitude_numericUpDown.Minimum = new decimal(new int[] {
-            90,
-            0,
-            0,
-            -2147483648});
-            this.path_log_start_point_latitude_numericUpDown.Name = "path_log_start_point_latitude_numericUpDown";
-            this.path_log_start_point_latitude_numericUpDown.Size = new System.Drawing.Size(100, 20);
-            this.path_log_start_point_latitude_numericUpDown.TabIndex = 2;
-            this.path_log_start_point_latitude_numericUpDown.Value = global::garlavex.Properties.Settings.Default.path_log_chart_start_point_latitude;
-            // 
-            // path_log_start_point_latitude_label
-            // 
-            this.path_log_start_point_latitude_label.AutoSize = true;
-            this.path_log_start_point_latitude_label.Location = new System.Drawing.Point(6, 44);
-            this.path_log_start_point_latitude_label.Name = "path_log_start_point_latitude_label";
-            this.path_log_start_point_latitude_label.Size = new System.Drawing.Size(48, 13);
-            this.path_log_start_point_latitude_label.TabIndex = 1;
-            this.path_log_start_point_latitude_label.Text = "Широта:";
-            // 
-            // missed_points_number_value_label
-            // 
-            this.missed_points_number_value_label.AutoSize = true;
-            this.missed_points_number_value_label.Location = new System.Drawing.Point(352, 55);
-            this.missed_points_number_value_label.Name = "missed_points_number_value_label";
-            this.missed_points_number_value_label.Size = new System.Drawing.Size(10, 13);
-            this.missed_points_number_value_label.TabIndex = 8;
-            this.missed_points_number_value_label.Text = "-";
-            // 
-            // missed_points_number_name_label
-            // 
-            this.missed_points_number_name_label.AutoSize = true;
-            this.missed_points_number_name_label.Location = new System.Drawing.Point(229, 55);
-            this.missed_points_number_name_label.Name = "missed_points_number_name_label";
-            this.missed_points_number_name_label.Size = new System.Drawing.Size(113, 13);
-            this.missed_points_number_name_label.TabIndex = 7;
-            this.missed_points_number_name_label.Text = "Пропущенные точки:";
-            // 
-            // path_calculation_message_type_groupBox
-            // 
-            this.path_calculation_message_type_groupBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.path_calculation_message_type_groupBox.Controls.Add(this.path_calculation_message_type_rmc_radioButton);
-            this.path_calculation_message_type_groupBox.Controls.Add(this.path_calculation_message_type_gga_radioButton);
-            this.path_calculation_message_type_groupBox.Location = new System.Drawing.Point(487, 3);
-            this.path_calculation_message_type_groupBox.Name = "path_calculation_message_type_groupBox";
-            this.path_calculation_message_type_groupBox.Size = new System.Drawing.Size(180, 65);
-            this.path_calculation_message_type_groupBox.TabIndex = 13;
-            this.path_calculation_message_type_groupBox.TabStop = false;
-            this.path_calculation_message_type_groupBox.Text = "Считаем по сообщениям:";
-            // 
-            // path_calculation_message_type_rmc_radioButton
-            // 
-            this.path_calculation_message_type_rmc_radioButton.AutoSize = true;
-            this.path_calculation_message_type_rmc_radioButton.Checked = true;
-            this.path_calculation_message_type_rmc_radioButton.Location = new System.Drawing.Point(6, 42);
-            this.path_calculation_message_type_rmc_radioButton.Name = "path_calculation_message_type_rmc_radioButton";
-            this.path_calculation_message_type_rmc_radioButton.Size = new System.Drawing.Size(68, 17);
-            this.path_calculation_message_type_rmc_radioButton.TabIndex = 1;
-            this.path_calculation_message_type_rmc_radioButton.TabStop = true;
-            this.path_calculation_message_type_rmc_radioButton.Tag = "";
-            this.path_calculation_message_type_rmc_radioButton.Text = "$GxRMC";
-            this.path_calculation_message_type_rmc_radioButton.UseVisualStyleBackColor = true;
-            // 
-            // path_calculation_message_type_gga_radioButton
-            // 
-            this.path_calculation_message_type_gga_radioButton.AutoSize = true;
-            this.path_calculation_message_type_gga_radioButton.Checked = global::garlavex.Properties.Settings.Default.path_calculation_is_use_message_gga;
-            this.path_calculation_message_type_gga_radioButton.DataBindings.Add(new System.Windows.Forms.Binding("Checked", global::garlavex.Properties.Settings.Default, "path_calculation_is_use_message_gga", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.path_calculation_message_type_gga_radioButton.Location = new System.Drawing.Point(6, 19);
-            this.path_calculation_message_type_gga_radioButton.Name = "path_calculation_message_type_gga_radioButton";
-            this.path_calculation_message_type_gga_radioButton.Size = new System.Drawing.Size(67, 17);
-            this.path_calculation_message_type_gga_radioButton.TabIndex = 0;
-            this.path_calculation_message_type_gga_radioButton.TabStop = true;
-            this.path_calculation_message_type_gga_radioButton.Tag = "";
-            this.path_calculation_message_type_gga_radioButton.Text = "$GxGGA";
-            this.path_calculation_message_type_gga_radioButton.UseVisualStyleBackColor = true;
-            // 
-            // path_length_value_label
-            // 
-            this.path_length_value_label.AutoSize = true;
-            this.path_length_value_label.Location = new System.Drawing.Point(352, 68);
-            this.path_length_value_label.Name = "path_length_value_label";
-            this.path_length_value_label.Size = new System.Drawing.Size(10, 13);
-            this.path_length_value_label.TabIndex = 10;
-            this.path_length_value_label.Text = "-";
-            // 
-            // path_length_name_label
-            // 
-            this.path_length_name_label.AutoSize = true;
-            this.path_length_name_label.Location = new System.Drawing.Point(229, 68);
-            this.path_length_name_label.Name = "path_length_name_label";
-            this.path_length_name_label.Size = new System.Drawing.Size(99, 13);
-            this.path_length_name_label.TabIndex = 9;
+			// 
+			// gnss_fix_rate_label
+			// 
+			this.gnss_fix_rate_label.AutoSize = true;
+			this.gnss_fix_rate_label.Location = new System.Drawing.Point(6, 21);
+			this.gnss_fix_rate_label.Name = "gnss_fix_rate_label";
+			this.gnss_fix_rate_label.Size = new System.Drawing.Size(48, 13);
+			this.gnss_fix_rate_label.TabIndex = 5;
+			this.gnss_fix_rate_label.Text = "Период:";
+			// 
+			// data_direction_groupBox
+			// 
+			this.data_direction_groupBox.Controls.Add(this.data_direction_set_button);
+			this.data_direction_groupBox.Controls.Add(this.data_direction_get_button);
+			this.data_direction_groupBox.Controls.Add(this.data_direction_info_1_label);
+			this.data_direction_groupBox.Controls.Add(this.data_direction_info_0_label);
+			this.data_direction_groupBox.Controls.Add(this.data_direction_debug_comboBox);
+			this.data_direction_groupBox.Controls.Add(this.data_direction_debug_label);
+			this.data_direction_groupBox.Controls.Add(this.data_direction_nmea_comboBox);
+			this.InitializeOutputToPathTabs();
+			this.InitializePathToPositionHoldTabs();
+			this.InitializePositionHoldToOtherTabs();
         }
     }
 }

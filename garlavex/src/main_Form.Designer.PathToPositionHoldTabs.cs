@@ -15,7 +15,7 @@ namespace garlavex
 {
 	partial class main_Form
 	{
-        private void InitializeComponentPart3()
+        private void InitializePathToPositionHoldTabs()
 		{
             path_length_name_label.Text = "Пройденный путь:";
             // 

@@ -5,7 +5,7 @@ namespace garlavex {
     using System.Windows.Forms;
     
     public partial class main_Form : Form {
-        private void InitializeComponentPart4() {
+        private void InitializePositionHoldToOtherTabs() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(main_Form));
             this.auto_survey_setup_groupBox.TabStop = false;
             this.auto_survey_setup_groupBox.Text = "Установка авто усреднения:";
