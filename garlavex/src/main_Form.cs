@@ -71,7 +71,7 @@ namespace garlavex
         const uint EnableGPS = 4259840u;
         const uint EnableGalileo = 192u;
         #endregion
-        #region Вариables
+        #region Variables
         /// <summary>
         /// Печать значений полученных параметров в диалоговом окне.
         /// </summary>
