@@ -694,7 +694,7 @@ namespace garlavex
                     #region GLONASS
                     if (is_update_glonass)
                     {
-                        sattelites_chart.Series[0].Points.Clear();
+                        sattelites_chart.Series[(int)SatelliteType.glonass].Points.Clear();
 
                         for (int i = 0; i < glonass_data.Count; i++)
                         {
@@ -715,7 +715,7 @@ namespace garlavex
                         TimeSpan elapsed_time_span = DateTime.Now - lastUpdateSattelitesGLONASS;
                         if (elapsed_time_span.TotalSeconds > Properties.Settings.Default.stop_drawing_delay_sec)
                         {
-                            sattelites_chart.Series[0].Points.Clear();
+                            sattelites_chart.Series[(int)SatelliteType.glonass].Points.Clear();
                             lastUpdateSattelitesGLONASS = DateTime.Now;
                         }
                     }
@@ -724,7 +724,7 @@ namespace garlavex
                     #region GPS
                     if (is_update_gps)
                     {
-                        sattelites_chart.Series[1].Points.Clear();
+                        sattelites_chart.Series[(int)SatelliteType.gps].Points.Clear();
 
                         for (int i = 0; i < gps_data.Count; i++)
                         {
@@ -734,7 +734,7 @@ namespace garlavex
                             }
                         }
 
-                        #region Есть queued события от NMEA-декодера
+                        #region Есть события от NMEA-декодера
 
                         // SBAS:
                         if (lastMessageSBAS != null)
@@ -759,7 +759,7 @@ namespace garlavex
                                 var sbas_sattelite_color = (lastMessageSBAS.sbas_tracked_num > 0 && lastMessageSBAS.sbas_used) ? Color.Yellow : Color.LightYellow;
                                 // Sets the color of the point just added. If AddPoint failed, this
                                 // recolors the previous GPS point or throws on an empty series.
-                                sattelites_chart.Series[1].Points[sattelites_chart.Series[1].Points.Count - 1].MarkerColor = sbas_sattelite_color;
+                                sattelites_chart.Series[(int)SatelliteType.gps].Points[sattelites_chart.Series[(int)SatelliteType.gps].Points.Count - 1].MarkerColor = sbas_sattelite_color;
                             }
                         }
                         #endregion
@@ -771,7 +771,7 @@ namespace garlavex
                         TimeSpan elapsed_time_span = DateTime.Now - lastUpdateSattelitesGPS;
                         if (elapsed_time_span.TotalSeconds > Properties.Settings.Default.stop_drawing_delay_sec)
                         {
-                            sattelites_chart.Series[1].Points.Clear();
+                            sattelites_chart.Series[(int)SatelliteType.gps].Points.Clear();
                             lastUpdateSattelitesGPS = DateTime.Now;
                         }
                     }
@@ -780,7 +780,7 @@ namespace garlavex
                     #region GALILEO
                     if (is_update_galileo)
                     {
-                        sattelites_chart.Series[2].Points.Clear();
+                        sattelites_chart.Series[(int)SatelliteType.galileo].Points.Clear();
 
                         for (int i = 0; i < galileo_data.Count; i++)
                         {
@@ -797,7 +797,7 @@ namespace garlavex
                         TimeSpan elapsed_time_span = DateTime.Now - lastUpdateSattelitesGalileo;
                         if (elapsed_time_span.TotalSeconds > Properties.Settings.Default.stop_drawing_delay_sec)
                         {
-                            sattelites_chart.Series[2].Points.Clear();
+                            sattelites_chart.Series[(int)SatelliteType.galileo].Points.Clear();
                             lastUpdateSattelitesGalileo = DateTime.Now;
                         }
                     }

@@ -501,9 +501,9 @@ namespace garlavex
                 // Each series is rebound to the current arrays. Binding happens again after
                 // PrepareCleanData replaces the arrays, because the chart keeps its own copies of
                 // the points.
-                main_chart.Series[0].Points.DataBindXY(sattelites_numbers, glonass_snr);
-                main_chart.Series[1].Points.DataBindXY(gps_numbers_with_sbas, gps_snr);
-                main_chart.Series[2].Points.DataBindXY(galileo_numbers, galileo_snr);
+                main_chart.Series[(int)SatelliteType.glonass].Points.DataBindXY(sattelites_numbers, glonass_snr);
+                main_chart.Series[(int)SatelliteType.gps].Points.DataBindXY(gps_numbers_with_sbas, gps_snr);
+                main_chart.Series[(int)SatelliteType.galileo].Points.DataBindXY(galileo_numbers, galileo_snr);
 
                 // Points 0 to 31 of all three series get a blank axis label, which hides the
                 // default numeric labels. If a series has fewer than 32 points, the exception is
@@ -520,9 +520,9 @@ namespace garlavex
             {
                 // Each chart block has its own try, so a failure on the main chart does not stop
                 // the satellite chart from being cleared or the AGPS chart from being set up.
-                sattelites_chart.Series[0].Points.Clear();
-                sattelites_chart.Series[1].Points.Clear();
-                sattelites_chart.Series[2].Points.Clear();
+                sattelites_chart.Series[(int)SatelliteType.glonass].Points.Clear();
+                sattelites_chart.Series[(int)SatelliteType.gps].Points.Clear();
+                sattelites_chart.Series[(int)SatelliteType.galileo].Points.Clear();
             }
             catch
             { }
