@@ -96,19 +96,19 @@ namespace garlavex
             style.SetAttribute("id", @"ObroriaLineStyle");
             document_xml.AppendChild(style);
 
-            XmlElement color = document.CreateElement("LineStyle");
-            style.AppendChild(color);
+            XmlElement line_style = document.CreateElement("LineStyle");
+            style.AppendChild(line_style);
 
-            XmlElement color2 = document.CreateElement("color");
+            XmlElement color = document.CreateElement("color");
             System.Drawing.Color c = garlavex.Properties.Settings.Default.google_earth_track_color;
             // KML colours are aabbggrr, so the bytes go alpha, blue, green, red. For example,
             // opaque red (A=255, R=255, G=0, B=0) gives "FF0000FF".
-            color2.InnerText = c.A.ToString("X2") + c.B.ToString("X2") + c.G.ToString("X2") + c.R.ToString("X2");
-            color.AppendChild(color2);
+            color.InnerText = c.A.ToString("X2") + c.B.ToString("X2") + c.G.ToString("X2") + c.R.ToString("X2");
+            line_style.AppendChild(color);
 
             XmlElement width = document.CreateElement("width");
             width.InnerText = garlavex.Properties.Settings.Default.google_earth_track_line_thickness.ToString();
-            color.AppendChild(width);
+            line_style.AppendChild(width);
 
             XmlElement LookAt = document.CreateElement("LookAt");
             document_xml.AppendChild(LookAt);
