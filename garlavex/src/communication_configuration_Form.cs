@@ -633,26 +633,26 @@ namespace garlavex
 				// This maps the record index back to a tick by dividing by the step. With a step
 				// of 10, record 255 becomes tick 25. When the step is 0, the double is infinite or
 				// NaN before the int cast, and the clamps below then decide the tick.
-				int value = (int)((double)this.file_start_position_numericUpDown.Value / this.file_position_track_step);
-				if (value < 0)
+				int start_tick = (int)((double)this.file_start_position_numericUpDown.Value / this.file_position_track_step);
+				if (start_tick < 0)
 				{
-					value = 0;
+					start_tick = 0;
 				}
-				if (value > garlavex.Properties.Settings.Default.data_source_file_track_max)
+				if (start_tick > garlavex.Properties.Settings.Default.data_source_file_track_max)
 				{
-					value = garlavex.Properties.Settings.Default.data_source_file_track_max;
+					start_tick = garlavex.Properties.Settings.Default.data_source_file_track_max;
 				}
-				this.file_start_position_trackBar.Value = value;
-				int value2 = (int)((double)this.file_stop_position_numericUpDown.Value / this.file_position_track_step);
-				if (value2 < 0)
+				this.file_start_position_trackBar.Value = start_tick;
+				int stop_tick = (int)((double)this.file_stop_position_numericUpDown.Value / this.file_position_track_step);
+				if (stop_tick < 0)
 				{
-					value2 = 0;
+					stop_tick = 0;
 				}
-				if (value2 > garlavex.Properties.Settings.Default.data_source_file_track_max)
+				if (stop_tick > garlavex.Properties.Settings.Default.data_source_file_track_max)
 				{
-					value2 = garlavex.Properties.Settings.Default.data_source_file_track_max;
+					stop_tick = garlavex.Properties.Settings.Default.data_source_file_track_max;
 				}
-				this.file_stop_position_trackBar.Value = value2;
+				this.file_stop_position_trackBar.Value = stop_tick;
 			}
 		}
 

@@ -22,57 +22,57 @@ namespace garlavex {
 
         private void LoadLocale() {
             try {
-                locale locale1 = locale.Instance();
-                Text = locale1.logging_configuration_dialog_caption;
-                this.general_logging_folder_groupBox.Text = locale1.logging_configuration_dialog_general_directory_group;
-                this.general_logging_folder_checkBox.Text = locale1.logging_configuration_dialog_general_directory_check;
-                this.general_logging_folder_label.Text = locale1.logging_configuration_dialog_general_directory_directory;
-                this.select_general_logging_folder_button.Text = locale1.select_button;
-                nmea_log_groupBox.Text = locale1.logging_configuration_dialog_nmea_messages_group;
-                is_use_nmea_logging_checkBox.Text = locale1.use_logging;
-                nmea_log_file_text_label.Text = locale1.file + ":";
-                select_nmea_log_file_name_button.Text = locale1.select_button;
-                full_log_groupBox.Text = locale1.logging_configuration_dialog_all_nmea_messages_group;
-                is_use_full_logging_checkBox.Text = locale1.use_logging;
-                full_log_file_text_label.Text = locale1.file + ":";
-                select_full_log_file_name_button.Text = locale1.select_button;
-                missed_points_log_groupBox.Text = locale1.logging_configuration_dialog_missed_points_group;
-                is_use_missed_points_logging_checkBox.Text = locale1.use_logging;
-                missed_points_log_file_text_label.Text = locale1.file + ":";
-                select_missed_points_log_file_name_button.Text = locale1.select_button;
-                gebug_log_groupBox.Text = locale1.logging_configuration_dialog_debug_group;
-                is_use_debug_logging_checkBox.Text = locale1.use_logging;
-                debug_log_file_text_label.Text = locale1.file + ":";
-                select_debug_log_file_name_button.Text = locale1.select_button;
-                this.commands_console_log_groupBox.Text = locale1.logging_configuration_dialog_commands_console_group;
-                this.is_use_commands_console_logging_checkBox.Text = locale1.use_logging;
-                this.commands_console_log_file_text_label.Text = locale1.file + ":";
-                this.select_commands_console_log_file_name_button.Text = locale1.select_button;
-                this.rtcm_log_groupBox.Text = locale1.logging_configuration_dialog_rtcm_group;
-                this.is_use_rtcm_logging_checkBox.Text = locale1.use_logging;
-                this.rtcm_log_file_name_text_label.Text = locale1.file + ":";
-                this.select_rtcm_log_file_name_button.Text = locale1.select_button;
-                save_button.Text = locale1.save_button;
-                cancel_button.Text = locale1.cancel_button;
+                locale l = locale.Instance();
+                Text = l.logging_configuration_dialog_caption;
+                this.general_logging_folder_groupBox.Text = l.logging_configuration_dialog_general_directory_group;
+                this.general_logging_folder_checkBox.Text = l.logging_configuration_dialog_general_directory_check;
+                this.general_logging_folder_label.Text = l.logging_configuration_dialog_general_directory_directory;
+                this.select_general_logging_folder_button.Text = l.select_button;
+                nmea_log_groupBox.Text = l.logging_configuration_dialog_nmea_messages_group;
+                is_use_nmea_logging_checkBox.Text = l.use_logging;
+                nmea_log_file_text_label.Text = l.file + ":";
+                select_nmea_log_file_name_button.Text = l.select_button;
+                full_log_groupBox.Text = l.logging_configuration_dialog_all_nmea_messages_group;
+                is_use_full_logging_checkBox.Text = l.use_logging;
+                full_log_file_text_label.Text = l.file + ":";
+                select_full_log_file_name_button.Text = l.select_button;
+                missed_points_log_groupBox.Text = l.logging_configuration_dialog_missed_points_group;
+                is_use_missed_points_logging_checkBox.Text = l.use_logging;
+                missed_points_log_file_text_label.Text = l.file + ":";
+                select_missed_points_log_file_name_button.Text = l.select_button;
+                gebug_log_groupBox.Text = l.logging_configuration_dialog_debug_group;
+                is_use_debug_logging_checkBox.Text = l.use_logging;
+                debug_log_file_text_label.Text = l.file + ":";
+                select_debug_log_file_name_button.Text = l.select_button;
+                this.commands_console_log_groupBox.Text = l.logging_configuration_dialog_commands_console_group;
+                this.is_use_commands_console_logging_checkBox.Text = l.use_logging;
+                this.commands_console_log_file_text_label.Text = l.file + ":";
+                this.select_commands_console_log_file_name_button.Text = l.select_button;
+                this.rtcm_log_groupBox.Text = l.logging_configuration_dialog_rtcm_group;
+                this.is_use_rtcm_logging_checkBox.Text = l.use_logging;
+                this.rtcm_log_file_name_text_label.Text = l.file + ":";
+                this.select_rtcm_log_file_name_button.Text = l.select_button;
+                save_button.Text = l.save_button;
+                cancel_button.Text = l.cancel_button;
             } catch {
             }
         }
 
         private void LoadPopup() {
             if (global::garlavex.Properties.Settings.Default.is_show_popup == true) {
-                popup popup1 = popup.Instance();
-                logging_toolTip.SetToolTip(is_use_nmea_logging_checkBox, popup1.logging_configuration_dialog_is_nmea_logging);
-                logging_toolTip.SetToolTip(select_nmea_log_file_name_button, popup1.logging_configuration_dialog_select_nmea_log_file);
-                logging_toolTip.SetToolTip(is_use_full_logging_checkBox, popup1.logging_configuration_dialog_is_raw_logging);
-                logging_toolTip.SetToolTip(select_full_log_file_name_button, popup1.logging_configuration_dialog_select_raw_log_file);
-                logging_toolTip.SetToolTip(is_use_missed_points_logging_checkBox, popup1.logging_configuration_dialog_is_missed_points_logging);
-                logging_toolTip.SetToolTip(select_missed_points_log_file_name_button, popup1.logging_configuration_dialog_select_missed_points_log_file);
-                logging_toolTip.SetToolTip(is_use_debug_logging_checkBox, popup1.logging_configuration_dialog_is_debug_logging);
-                logging_toolTip.SetToolTip(select_debug_log_file_name_button, popup1.logging_configuration_dialog_select_debug_log_file);
-                logging_toolTip.SetToolTip(is_use_commands_console_logging_checkBox, popup1.logging_configuration_dialog_is_commands_console_logging);
-                logging_toolTip.SetToolTip(select_commands_console_log_file_name_button, popup1.logging_configuration_dialog_select_commands_console_log_file);
-                logging_toolTip.SetToolTip(is_use_rtcm_logging_checkBox, popup1.logging_configuration_dialog_is_rtcm_logging);
-                logging_toolTip.SetToolTip(select_rtcm_log_file_name_button, popup1.logging_configuration_dialog_select_rtcm_log_file);
+                popup p = popup.Instance();
+                logging_toolTip.SetToolTip(is_use_nmea_logging_checkBox, p.logging_configuration_dialog_is_nmea_logging);
+                logging_toolTip.SetToolTip(select_nmea_log_file_name_button, p.logging_configuration_dialog_select_nmea_log_file);
+                logging_toolTip.SetToolTip(is_use_full_logging_checkBox, p.logging_configuration_dialog_is_raw_logging);
+                logging_toolTip.SetToolTip(select_full_log_file_name_button, p.logging_configuration_dialog_select_raw_log_file);
+                logging_toolTip.SetToolTip(is_use_missed_points_logging_checkBox, p.logging_configuration_dialog_is_missed_points_logging);
+                logging_toolTip.SetToolTip(select_missed_points_log_file_name_button, p.logging_configuration_dialog_select_missed_points_log_file);
+                logging_toolTip.SetToolTip(is_use_debug_logging_checkBox, p.logging_configuration_dialog_is_debug_logging);
+                logging_toolTip.SetToolTip(select_debug_log_file_name_button, p.logging_configuration_dialog_select_debug_log_file);
+                logging_toolTip.SetToolTip(is_use_commands_console_logging_checkBox, p.logging_configuration_dialog_is_commands_console_logging);
+                logging_toolTip.SetToolTip(select_commands_console_log_file_name_button, p.logging_configuration_dialog_select_commands_console_log_file);
+                logging_toolTip.SetToolTip(is_use_rtcm_logging_checkBox, p.logging_configuration_dialog_is_rtcm_logging);
+                logging_toolTip.SetToolTip(select_rtcm_log_file_name_button, p.logging_configuration_dialog_select_rtcm_log_file);
             }
         }
 
