@@ -15,6 +15,11 @@ namespace garlavex
     {
         private const string MainFileName = "obroria_track.kml";
         private const string LinkFileName = "obroria_link.kml";
+        /// <summary>
+        /// The track is saved in the startup folder, where the link's href points, whatever the
+        /// working folder.
+        /// </summary>
+        private static readonly string MainFilePath = Application.StartupPath + "\\" + MainFileName;
 
         #region Singelton
 
@@ -74,7 +79,7 @@ namespace garlavex
             XmlElement href = xml_document.CreateElement("href");
             // The href is an absolute path under the startup folder, so the link does not depend
             // on where Google Earth resolves relative paths.
-            href.InnerText = @Application.StartupPath + "\\" + MainFileName;
+            href.InnerText = MainFilePath;
             link.AppendChild(href);
 
             xml_document.Save(LinkFileName);
@@ -152,7 +157,7 @@ namespace garlavex
             // This builds the first LineString and points coordinates_xml at it.
             MakeTrackRecord();
 
-            document.Save(Application.StartupPath + "\\" + MainFileName);
+            document.Save(MainFilePath);
         }
 
         /// <summary>
@@ -243,7 +248,7 @@ namespace garlavex
                 longitude_xml.InnerText = point.longitude.Degree.ToString(CultureInfo.InvariantCulture);
                 // The whole file is saved after every stored point so that the next refresh in
                 // Google Earth shows it.
-                document.Save(Application.StartupPath + "\\" + MainFileName);
+                document.Save(MainFilePath);
             }
             catch { }
         }
@@ -258,7 +263,7 @@ namespace garlavex
                 {
                     track.Add(new List<point>());
                     MakeTrackRecord();
-                    document.Save(Application.StartupPath + "\\" + MainFileName);
+                    document.Save(MainFilePath);
                 }                
             }
             catch { }
