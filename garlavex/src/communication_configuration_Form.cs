@@ -124,6 +124,7 @@ namespace garlavex
 		{
 			this.InitializeComponent();
 			general.FollowBindingsOnMono(this);
+			general.RevertSettingsOnClose(this);
 			this.Init();
 			if (showing_tab == garlavex.communication_configuration_Form.ShowingTab.debug_port)
 			{
@@ -327,14 +328,13 @@ namespace garlavex
 		private void communication_configuration_Form_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
 			// When the port search is still running as the dialog closes, it is cancelled.
-			// Settings are then reloaded on any close so that values the search or the bindings
-			// wrote to memory are discarded without saving; after Save this reloads the values
-			// just persisted.
+			// Settings are then reloaded so that values the search or the bindings wrote to memory
+			// are discarded without saving.
 			if (this.nmea_port_auto_config_backgroundWorker.IsBusy)
 			{
 				this.nmea_port_auto_config_backgroundWorker.CancelAsync();
+				garlavex.Properties.Settings.Default.Reload();
 			}
-			garlavex.Properties.Settings.Default.Reload();
 		}
 
 		/// <summary>

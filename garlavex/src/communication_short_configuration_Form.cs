@@ -28,6 +28,7 @@ namespace garlavex
         public communication_short_configuration_Form()
         {
             InitializeComponent();
+            general.RevertSettingsOnClose(this);
             Init();
             LoadLocale();
             LoadPopup();
@@ -157,9 +158,6 @@ namespace garlavex
             {
                 short_communication_backgroundWorker.CancelAsync();
             }
-            // Any close that did not go through Save reverts the bound settings; after Save this
-            // reloads the values just persisted.
-            Properties.Settings.Default.Reload();
         }
 
         /// <summary>

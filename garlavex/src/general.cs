@@ -109,6 +109,23 @@ namespace garlavex
             }
         }
 
+        /// <summary>
+        /// A settings dialog's bindings change Settings.Default at once. Any close that did not go through Save
+        /// reverts them; after a Save that closes the dialog itself, this reloads the values just persisted. A Save
+        /// button with DialogResult OK is the exception: under Mono the close events come before its click handler,
+        /// so the values are kept for it.
+        /// </summary>
+        public static void RevertSettingsOnClose(Form form)
+        {
+            form.FormClosing += (s, e) =>
+            {
+                if (form.DialogResult != DialogResult.OK)
+                {
+                    Properties.Settings.Default.Reload();
+                }
+            };
+        }
+
         // parse string with ip address or hostname and converts to ip
         public static IPAddress GetIPAddress(string address)
         {

@@ -30,6 +30,7 @@ namespace garlavex
         public google_earth_configuration_Form()
         {
             InitializeComponent();
+            general.RevertSettingsOnClose(this);
             LoadLocale();
             LoadPopup();
         }
@@ -107,14 +108,6 @@ namespace garlavex
             // cancel.
             Properties.Settings.Default.Reload();
             Close();
-        }
-
-        protected override void OnFormClosing(FormClosingEventArgs e)
-        {
-            // Any close that did not go through Save reverts the bound settings; after Save this
-            // reloads the values just persisted.
-            Properties.Settings.Default.Reload();
-            base.OnFormClosing(e);
         }
 
         /// <summary>

@@ -13,6 +13,7 @@ namespace garlavex {
         public logging_configuration_Form() {
             InitializeComponent();
             general.FollowBindingsOnMono(this);
+            general.RevertSettingsOnClose(this);
 
             LoadLocale();
             LoadPopup();
@@ -219,13 +220,6 @@ namespace garlavex {
 
         private void cancel_button_Click(object sender, System.EventArgs e) {
             global::garlavex.Properties.Settings.Default.Reload();
-        }
-
-        protected override void OnFormClosing(System.Windows.Forms.FormClosingEventArgs e) {
-            // Any close that did not go through Save reverts the bound settings; after Save this
-            // reloads the values just persisted.
-            global::garlavex.Properties.Settings.Default.Reload();
-            base.OnFormClosing(e);
         }
 
         private void logging_configuration_Form_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent) {

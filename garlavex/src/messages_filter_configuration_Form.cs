@@ -8,6 +8,7 @@ namespace garlavex
         public messages_filter_configuration_Form()
         {
             InitializeComponent();
+            general.RevertSettingsOnClose(this);
             LoadLocale();
             Init();
         }
@@ -72,15 +73,6 @@ namespace garlavex
             // This discards edits to alignment_message that the binding has already made.
             Properties.Settings.Default.Reload();
             Close();
-        }
-
-        protected override void OnFormClosing(FormClosingEventArgs e)
-        {
-            // Any close that did not go through Save reverts the bound settings. After Save it is
-            // skipped: under Mono the close events run before Save's click handler.
-            if (DialogResult != DialogResult.OK)
-                Properties.Settings.Default.Reload();
-            base.OnFormClosing(e);
         }
     }
 }

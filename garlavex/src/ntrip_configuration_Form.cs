@@ -65,6 +65,7 @@ namespace garlavex
             // Localization runs after InitializeComponent so that its texts replace the designer
             // captions.
             InitializeComponent();
+            general.RevertSettingsOnClose(this);
             LoadLocale();
             LoadPopup();
         }
@@ -268,13 +269,6 @@ namespace garlavex
             // The bound controls write edits into the settings immediately. Reloading discards
             // those unsaved edits. The button's DialogResult closes the form.
             Properties.Settings.Default.Reload();
-        }
-        protected override void OnFormClosing(FormClosingEventArgs e)
-        {
-            // Any close that did not go through Save reverts the bound settings; after Save this
-            // reloads the values just persisted.
-            Properties.Settings.Default.Reload();
-            base.OnFormClosing(e);
         }
         /// <summary>
         /// Освободить все используемые ресурсы.

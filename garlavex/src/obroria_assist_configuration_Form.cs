@@ -13,6 +13,7 @@ namespace garlavex
         public obroria_assist_configuration_Form()
         {
             InitializeComponent();
+            general.RevertSettingsOnClose(this);
             LoadLocale();
             LoadPopup();
         }
@@ -50,14 +51,6 @@ namespace garlavex
             // This reverts the bound settings to their last saved values. The form closes because
             // of the button's DialogResult when it is shown with ShowDialog.
             Properties.Settings.Default.Reload();
-        }
-
-        protected override void OnFormClosing(FormClosingEventArgs e)
-        {
-            // Any close that did not go through Save reverts the bound settings; after Save this
-            // reloads the values just persisted.
-            Properties.Settings.Default.Reload();
-            base.OnFormClosing(e);
         }
     }
 }

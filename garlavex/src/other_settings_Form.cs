@@ -60,6 +60,7 @@ namespace garlavex
 		public other_settings_Form()
 		{
 			this.InitializeComponent();
+			general.RevertSettingsOnClose(this);
 			this.LoadLocale();
 			this.LoadAutoPollingMessages();
 		}
@@ -169,14 +170,6 @@ namespace garlavex
 			// Discards the unsaved edits the bindings already applied; the form itself closes
 			// through the button's DialogResult.
 			global::garlavex.Properties.Settings.Default.Reload();
-		}
-
-		protected override void OnFormClosing(FormClosingEventArgs e)
-		{
-			// Any close that did not go through Save reverts the bound settings; after Save this
-			// reloads the values just persisted.
-			global::garlavex.Properties.Settings.Default.Reload();
-			base.OnFormClosing(e);
 		}
 
 		protected override void Dispose(bool disposing)
