@@ -114,6 +114,15 @@ namespace tests
             }
             Assert.True(File.Exists(rotating + ".1"));
             Assert.Contains("line 19", File.ReadAllText(rotating));
+
+            // A log whose file can't be opened holds nothing of what is written to it.
+            using (var lost = new log_file(Path.Combine(folder, "missing", "lost.log"), 100))
+            {
+                Func<string, object> field = name => typeof(log_file).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(lost);
+                ((System.Threading.Tasks.Task)field("fileWriterTask")).Wait(10000);
+                lost.Write("line", false);
+                Assert.Empty((System.Collections.IList)field("buffer"));
+            }
         }
 
         [Fact]

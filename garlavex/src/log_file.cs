@@ -47,7 +47,8 @@ namespace garlavex
                 if (!Directory.Exists(directory))
                     Directory.CreateDirectory(directory);
                 // Settings hold the size in megabytes. For example, 10 becomes 10485760 bytes. Any
-                // failure is swallowed, so the object can be left with no writer task.
+                // failure is swallowed, so the object can be left with no writer task, and then
+                // Write keeps nothing.
                 Init(directory + "\\" + file_name, 1024 * 1024 * (int)garlavex.Properties.Settings.Default.log_file_max_size_mb);
             }
             catch { }
@@ -182,8 +183,11 @@ namespace garlavex
                     hex_values.Append(")");
                     write_str = write_str + hex_values.ToString();
                 }
+                // Without a running writer task (none started, or the file could not be opened)
+                // the line is dropped instead of piling up in memory.
                 lock (locker)
-                    buffer.Add(write_str);
+                    if (fileWriterTask != null && !fileWriterTask.IsCompleted)
+                        buffer.Add(write_str);
             }
             catch { }
         }
@@ -192,8 +196,8 @@ namespace garlavex
             try
             {
                 // Null and empty arrays are ignored, so the raw buffer never holds zero-length
-                // entries.
-                if (data != null && data.Length > 0)
+                // entries; as with text, nothing is kept without a running writer task.
+                if (data != null && data.Length > 0 && fileWriterTask != null && !fileWriterTask.IsCompleted)
                     lock (locker)
                         buffer_raw.Add(data);
             }
