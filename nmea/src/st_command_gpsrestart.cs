@@ -30,9 +30,9 @@ namespace nmea
 
             try
             {
-                // Any echo of the command name anywhere in the text counts as success. Exceptions,
-                // including any from CheckError, are swallowed, so the result is just this
-                // containment test.
+                // Any echo of the command name anywhere in the text counts as success. CheckError
+                // throws nothing: an error reply still gives true and sets is_error, which the
+                // caller checks.
                 res = (response_str.Contains("$PSTM" + command_name));
                 CheckError(response_str);
             }

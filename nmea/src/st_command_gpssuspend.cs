@@ -30,8 +30,8 @@ namespace nmea
 
             try
             {
-                // Success means the reply contains the command echo. Any exception, including one
-                // raised by CheckError, is swallowed and leaves the current result.
+                // Success means the reply contains the command echo. CheckError throws nothing: an
+                // error reply still gives true and sets is_error, which the caller checks.
                 res = (response_str.Contains("$PSTM" + command_name));
                 CheckError(response_str);
             }

@@ -30,8 +30,8 @@ namespace nmea
 
             try
             {
-                // Success is only the presence of the command echo. Any exception, including one
-                // raised by CheckError, is swallowed.
+                // Success is only the presence of the command echo. CheckError throws nothing: an
+                // error reply still gives true and sets is_error, which the caller checks.
                 res = (response_str.Contains("$PSTM" + command_name));
 
                 CheckError(response_str);

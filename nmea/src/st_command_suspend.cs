@@ -16,8 +16,8 @@ namespace nmea
 		}
 
 		/// <summary>
-		/// CheckError sits inside the try, so any exception it throws is swallowed and false is
-		/// returned.
+		/// Any echo of the command counts as a reply. CheckError throws nothing: an error reply
+		/// still gives true and sets is_error, which the caller checks.
 		/// </summary>
 		public override bool ParseResponse( string response_str )
 		{
